@@ -13,7 +13,7 @@ namespace MaxTool
         private static AllCode code;
         private SerialPort sp;
         private BenamingSferen comBenamingSferen;
-        private Sferen comSferen;
+        private Com.Sferen comSferen;
 
         public class AllCode
         {
@@ -80,7 +80,7 @@ namespace MaxTool
                     if (Form1.SettingsVars[0].Com == 0)
                     {
                         // Enable Com-Port
-                        if (comSferen == null) comSferen = new Sferen(sp);
+                        if (comSferen == null) comSferen = new Com.Sferen(sp);
 
                         comSferen.PortReceive("s0");
                         // The serial receiver is dropped after each read, so the next code makes a
@@ -90,7 +90,7 @@ namespace MaxTool
                     else
                     {
                         // Enable LAN Connection    
-                        if (comSferen == null) comSferen = new Sferen();
+                        if (comSferen == null) comSferen = new Com.Sferen();
 
                         comSferen.Lan(@"s0");
                     }

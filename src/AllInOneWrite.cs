@@ -13,7 +13,7 @@ namespace MaxTool
         private static AllCode code;
         private SerialPort sp;
         private BenamingSferen comBenamingSferen;
-        private Sferen comSferen;
+        private Com.Sferen comSferen;
 
 
         public class AllCode
@@ -81,7 +81,7 @@ namespace MaxTool
                 if (Form1.SettingsVars[0].Com == 0)
                 {
                     // Enable Com-Port
-                    if (comSferen == null) comSferen = new Sferen(sp);
+                    if (comSferen == null) comSferen = new Com.Sferen(sp);
 
                     comSferen.PortSend("S0");
                     // The serial sender is dropped after each send, so the next code makes a new
@@ -91,7 +91,7 @@ namespace MaxTool
                 else
                 {
                     // Enable LAN Connection
-                    if (comSferen == null) comSferen = new Sferen();
+                    if (comSferen == null) comSferen = new Com.Sferen();
 
                     // Over the network the sender is kept for later codes.
                     comSferen.Lan(@"S0");

@@ -55,5 +55,12 @@ namespace MaxTool
             get { return __8; }
             set { __8 = value; }
         }
+
+        // The meaning of bytes _4.._8, as the controller transfer (Com.Drukknoppen) names them.
+        public byte StatusFunctie { get { return __4; } set { __4 = value; } }
+        public byte StatusOn { get { return __5; } set { __5 = value; } }
+        public byte StatusOff { get { return __6; } set { __6 = value; } }
+        public byte VervangendeActie { get { return __7; } set { __7 = value; } }
+        public byte Dimniveau { get { return __8; } set { __8 = value; } }
     }
 }

@@ -3,10 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
 using System.IO;
-using Dbi.WinControl.Data;
-using Dbi4.Business.Component;
-using Dbi4.Presentation;
-using Dbi4.Business;
 using Dbi;
 
 namespace MaxTool

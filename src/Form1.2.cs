@@ -8,17 +8,8 @@ using System.IO;
 using System.Xml.Linq;
 using System.Deployment.Application;
 
-using MaxTool.SertIo;
-using MaxTool.Caan;
 using MaxTool.GK7000;
 using MaxTool.Exit;
-using MaxTool.Print;
-using MaxTool.SXInit;
-using MaxTool.Net;
-using MaxTool.FileSize;
-using MaxTool.Temperature;
-using MaxTool.Temperature.RNU;
-using MaxTool.TempStatus;
 using MaxTool.MaxTemp;
 using MaxTool.ArtSound;
 using MaxTool.Simulatiemodule;
@@ -46,7 +37,7 @@ namespace MaxTool
         Prog progform = new Prog();
         Tempsferen tempsferenform = new Tempsferen();
         Diagnose diagform = new Diagnose();
-        Temperature.Temperature tempform = new Temperature.Temperature();
+        Temperature tempform = new Temperature();
 
 
 
@@ -174,12 +165,12 @@ namespace MaxTool
 
                 if (SettingsVars[0].Com == 0)
                 {
-                    newTouch = new MaxTool.SertIo.Touch(sp);
+                    newTouch = new Touch(sp);
                     newTouch.ShowDialog();
                 }
                 else
                 {
-                    newTouch = new MaxTool.SertIo.Touch();
+                    newTouch = new Touch();
                     newTouch.ShowDialog();
                 }
             }
@@ -816,7 +807,7 @@ namespace MaxTool
                         sp.Disposed -= new EventHandler(this.sp_Disposed);
 
 
-                        newTouch = new MaxTool.SertIo.Touch(sp);
+                        newTouch = new Touch(sp);
                         newTouch.ShowDialog();
 
                         // On serial, auto-save after Touch needs both a non-empty project path and
@@ -833,7 +824,7 @@ namespace MaxTool
                     }
                     else
                     {
-                        newTouch = new MaxTool.SertIo.Touch();
+                        newTouch = new Touch();
                         newTouch.ShowDialog();
                         if (SettingsVars[0].Path != "")
                         {

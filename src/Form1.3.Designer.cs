@@ -6,12 +6,8 @@ using System.IO.Ports;
 using MaxTool.Properties;
 
 using Dbi;
-using Dbi.Port;
-using Dbi.Util;
 using Dbi.WinControl;
-using Dbi.WinControl.Gauges;
 using Dbi.WinControl.List;
-using Dbi.WinControl.Panels;
 using Dbi.WinControl.Tabs;
 
 namespace MaxTool

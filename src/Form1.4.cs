@@ -14,12 +14,9 @@ using System.Net.Sockets;
 
 using System.Threading;
 using Dbi.WinControl;
-using Dbi.WinControl.OutLook;
 using MaxTool.Com;
 using Dbi;
-using static MaxTool.Globalsvar01;
 using static MaxTool.Globals;
-using static MaxTool.Vars;
 using static MaxTool.Taal;
 using System.Net.NetworkInformation;
 

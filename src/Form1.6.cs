@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using MaxTool.Enumerations;
 using System.IO.Ports;
 using Dbi.WinControl.Tabs;
 using MaxTool.Com;
@@ -14,49 +13,6 @@ namespace MaxTool
 {
     public partial class Form1 : Form
     {
-        private TextBox txtReceive;
-        private ToolStripStatusLabel Com;
-        private TextBox txtSend;
-        public DataGridView dgvConfigModules;
-        private DateTimePicker dtpDiagMaxClock;
-        private DateTimePicker dtpDiagMaxDate;
-        private ToolStripButton WriteProgTSButton;
-        private ToolStripMenuItem WriteProgBenaming;
-        private ToolStripButton WriteSferenTSButton;
-        private ToolStripMenuItem WriteSferenBenaming;
-        internal dbiTabs DbiTabsButton;
-        public GroupBox grbTemp;
-        public GroupBox grbTempDagen;
-        private ToolStripButton WriteTempsfeerTSButton;
-        private ToolStripMenuItem WriteTempsfeerBenaming;
-        public Label lblAdresTemp;
-        public GroupBox grbTempActie;
-        public ToolStripButton WriteButtonTSButton;
-        public static string code;
-        public int adres;
-        public int ModAantal;
-        public static int PcActieAdres;
-        public static int PcActieUitgang;
-        public static int PcActieActie;
-        public static SerialPort sp;
-        private Com.BenamingProg comBenamingProg;
-        private Com.BenamingSferen comBenamingSferen;
-        private Com.BenamingTempsferen comBenamingTempsferen;
-        private Com.Config comConfig;
-        private Com.Diagnose comDiagnose;
-        private Com.Drukknoppen comDrukknoppen;
-        private Com.Modgegevens comModgegevens;
-        private Com.Prog comProg;
-        private Com.Sferen comSferen;
-        private Com.Tempsferen comTempsferen;
-        private Com.ActieTemp comActieTemp;
-        private Com.ActiePC comActiePC;
-        public byte[] ModStart;
-        private Sferen sferenform;
-        public static List<SettingsVar> SettingsVars;   // settings lijst
-        public static List<ConfigVar> ConfigVars;   // huidige configuratie lijst
-        public static byte[,] ModGegevens; // alle modules inlezen (ook Max)                           
-        private static VarsSave varssaveform;
         
         private void MakedgvConfigModulesGo()
         {

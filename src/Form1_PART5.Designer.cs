@@ -7,7 +7,6 @@ namespace MaxTool
     using System.Windows.Forms;
 
     using Dbi;
-    using Dbi.Common;
     using Dbi.WinControl;
    
 #pragma warning disable 169

@@ -1,6 +1,5 @@
 using System;
 using System.IO.Ports;
-using Dbi4;
 using MaxTool;
 using System.IO;
 using System.Windows.Forms;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Dittel.TabContainer;
 using System.IO.Ports;
 using System.IO;
 using MaxTool.Com;

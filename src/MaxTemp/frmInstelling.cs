@@ -2,11 +2,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using dbiList;
-using dbiTabs;
-using dbiExplorerBar;
-using dbiButton;
-using dbiLabel;
 
 namespace MaxTool.MaxTemp
 {

@@ -1,4 +1,3 @@
-using Dbi4;
 
 namespace MaxTool.MaxTemp.code
 {

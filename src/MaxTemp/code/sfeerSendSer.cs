@@ -32,7 +32,7 @@ namespace MaxTool.MaxTemp.code
 
             // Only the start code goes out here; the lowercase reply "t4" is what selects the
             // transfer branch below.
-            General.WriteStartCode(sp, "T4");
+            WriteStartCode(sp, "T4");
 
             // Blocks the calling thread until sp_Disposed sets allDone; if the port is never
             // disposed, this call never returns.
@@ -87,7 +87,7 @@ namespace MaxTool.MaxTemp.code
                                     adres = adres - ((adres2 - 24) * 256);
                                 }
 
-                                General.WriteControlByte(sp, (byte)0xa2, System.Convert.ToByte(adres2), System.Convert.ToByte(adres), 6, 4);
+                                WriteControlByte(sp, (byte)0xa2, System.Convert.ToByte(adres2), System.Convert.ToByte(adres), 6, 4);
 
                                 // The CRC is reset for each row, so every row is checked on its
                                 // own.
