@@ -129,7 +129,7 @@ namespace MaxTool.Com
                         Thread.Sleep(100);
                     }
                 }
-                if (Convert.ToByte(message) == 238)
+                if (LanInput[0] == 238)
                 {
                     MessageBox.Show("Versturen van gegevens niet gelukt (Catch) !",
                     "Foutmelding", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

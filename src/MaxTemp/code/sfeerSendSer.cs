@@ -30,8 +30,7 @@ namespace MaxTool.MaxTemp.code
             sp.Disposed += new EventHandler(sp_Disposed);
             sp.ReadTimeout = 2000;
 
-            // Only the start code goes out here; the lowercase reply "t4" is what selects the
-            // transfer branch below.
+            // Only the start code goes out here; the transfer itself runs in the "T4" branch below.
             WriteStartCode(sp, "T4");
 
             // Blocks the calling thread until sp_Disposed sets allDone; if the port is never
@@ -60,12 +59,12 @@ namespace MaxTool.MaxTemp.code
                             Globals.glForm1.MousePointer("Default");
                             break;
                         }
-                    case "t4":
+                    case "T4":
                         {
                             byte ctr1 = (byte)sp.ReadByte();
-                            // The first byte must echo 't'; any other byte ends the session
+                            // The first byte must echo 'T'; any other byte ends the session
                             // without sending data.
-                            if (ctr1 != (byte)'t') { Globals.glForm1.StatusText.Text = "No Lock"; sp.Close(); return; }
+                            if (ctr1 != (byte)'T') { Globals.glForm1.StatusText.Text = "No Lock"; sp.Close(); return; }
                             Globals.glForm1.SetStatusBar(0, 96, "Zoeken");
                             Thread.Sleep(100);
 
@@ -87,7 +86,7 @@ namespace MaxTool.MaxTemp.code
                                     adres = adres - ((adres2 - 24) * 256);
                                 }
 
-                                WriteControlByte(sp, (byte)0xa2, System.Convert.ToByte(adres2), System.Convert.ToByte(adres), 6, 4);
+                                WriteControlByte(sp, (byte)0xa2, System.Convert.ToByte(adres2), System.Convert.ToByte(adres), 8, 4);
 
                                 // The CRC is reset for each row, so every row is checked on its
                                 // own.
@@ -136,7 +135,7 @@ namespace MaxTool.MaxTemp.code
                                 // Stops after the row whose Nr is 255 has been sent and
                                 // acknowledged, so that end marker is still written before the
                                 // loop ends.
-                                if (Form1.TempsferenVars[i].Nr == 255) break; //Als einde lijst dan stop, gelijk aan andere zenders
+                                if (Form1.MaxTempsferenVars[i].Nr == 255) break; //Als einde lijst dan stop, gelijk aan andere zenders
                             }
                             SendOK();
                             sp.Close();
