@@ -588,21 +588,21 @@ namespace MaxTool
 				// "*" marks an empty module slot and shows no address.
 				if (Convert.ToString(ConfigVars[x].Adres) == "*") dgvConfig.Rows[x].Cells[2].Value = "";
 				if (Convert.ToString(ConfigVars[x].Adres) != "*") dgvConfig.Rows[x].Cells[2].Value = Convert.ToChar(ConfigVars[x].Adres);
-				// Taal 1 gives Dutch names and Taal 2 French. Any other Taal, and type "0" or any
-				// type without a case, leaves the type cell as built by MakedgvConfigModules.
+				// Taal 1 gives Dutch names and Taal 2 French. The type numbers are those of Configuratie and
+				// the explorer bar. Any other Taal, or a type without a case, leaves the type cell as built
+				// by MakedgvConfigModules.
 				switch (Convert.ToString(ConfigVars[x].Type))
 				{
-					case "0": break;
-					case "1": if (SettingsVars[0].Taal == 1) dgvConfig.Rows[x].Cells[1].Value = "Relaismodule"; if (SettingsVars[0].Taal == 2) dgvConfig.Rows[x].Cells[1].Value = "Module relais"; break;
-					case "2": if (SettingsVars[0].Taal == 1) dgvConfig.Rows[x].Cells[1].Value = "Dimmodule"; if (SettingsVars[0].Taal == 2) dgvConfig.Rows[x].Cells[1].Value = "Module dim"; break;
-					case "3": if (SettingsVars[0].Taal == 1) dgvConfig.Rows[x].Cells[1].Value = "Temperatuurmodule"; if (SettingsVars[0].Taal == 2) dgvConfig.Rows[x].Cells[1].Value = "Module température"; break;
-					case "4": if (SettingsVars[0].Taal == 1) dgvConfig.Rows[x].Cells[1].Value = "LCD module"; if (SettingsVars[0].Taal == 2) dgvConfig.Rows[x].Cells[1].Value = "Module LCD"; break;
-					case "5": if (SettingsVars[0].Taal == 1) dgvConfig.Rows[x].Cells[1].Value = "Relais DC module"; if (SettingsVars[0].Taal == 2) dgvConfig.Rows[x].Cells[1].Value = "Module relais DC"; break;
-					case "6": if (SettingsVars[0].Taal == 1) dgvConfig.Rows[x].Cells[1].Value = "Alarmmodule"; if (SettingsVars[0].Taal == 2) dgvConfig.Rows[x].Cells[1].Value = "Module alarme"; break;
-					case "7": if (SettingsVars[0].Taal == 1) dgvConfig.Rows[x].Cells[1].Value = "Audio Interface"; if (SettingsVars[0].Taal == 2) dgvConfig.Rows[x].Cells[1].Value = "Interface audio"; break;
-					case "8": if (SettingsVars[0].Taal == 1) dgvConfig.Rows[x].Cells[1].Value = "Simulatiemodule"; if (SettingsVars[0].Taal == 2) dgvConfig.Rows[x].Cells[1].Value = "Module simulation"; break;
-					case "11": if (SettingsVars[0].Taal == 1) dgvConfig.Rows[x].Cells[1].Value = "I.R. module"; if (SettingsVars[0].Taal == 2) dgvConfig.Rows[x].Cells[1].Value = "Module I.R."; break;
-					case "9": if (SettingsVars[0].Taal == 1) dgvConfig.Rows[x].Cells[1].Value = "Ambiance module"; if (SettingsVars[0].Taal == 2) dgvConfig.Rows[x].Cells[1].Value = "Module ambiance"; break;
+					case "0": if (SettingsVars[0].Taal == 1) dgvConfig.Rows[x].Cells[1].Value = "Relaismodule"; if (SettingsVars[0].Taal == 2) dgvConfig.Rows[x].Cells[1].Value = "Module relais"; break;
+					case "1": if (SettingsVars[0].Taal == 1) dgvConfig.Rows[x].Cells[1].Value = "Dimmodule"; if (SettingsVars[0].Taal == 2) dgvConfig.Rows[x].Cells[1].Value = "Module dim"; break;
+					case "2": if (SettingsVars[0].Taal == 1) dgvConfig.Rows[x].Cells[1].Value = "Temperatuurmodule"; if (SettingsVars[0].Taal == 2) dgvConfig.Rows[x].Cells[1].Value = "Module température"; break;
+					case "3": if (SettingsVars[0].Taal == 1) dgvConfig.Rows[x].Cells[1].Value = "LCD module"; if (SettingsVars[0].Taal == 2) dgvConfig.Rows[x].Cells[1].Value = "Module LCD"; break;
+					case "4": if (SettingsVars[0].Taal == 1) dgvConfig.Rows[x].Cells[1].Value = "Relais DC module"; if (SettingsVars[0].Taal == 2) dgvConfig.Rows[x].Cells[1].Value = "Module relais DC"; break;
+					case "5": if (SettingsVars[0].Taal == 1) dgvConfig.Rows[x].Cells[1].Value = "Alarmmodule"; if (SettingsVars[0].Taal == 2) dgvConfig.Rows[x].Cells[1].Value = "Module alarme"; break;
+					case "6": if (SettingsVars[0].Taal == 1) dgvConfig.Rows[x].Cells[1].Value = "Audio Interface"; if (SettingsVars[0].Taal == 2) dgvConfig.Rows[x].Cells[1].Value = "Interface audio"; break;
+					case "7": if (SettingsVars[0].Taal == 1) dgvConfig.Rows[x].Cells[1].Value = "Simulatiemodule"; if (SettingsVars[0].Taal == 2) dgvConfig.Rows[x].Cells[1].Value = "Module simulation"; break;
+					case "8": if (SettingsVars[0].Taal == 1) dgvConfig.Rows[x].Cells[1].Value = "I.R. module"; if (SettingsVars[0].Taal == 2) dgvConfig.Rows[x].Cells[1].Value = "Module I.R."; break;
+					case "11": if (SettingsVars[0].Taal == 1) dgvConfig.Rows[x].Cells[1].Value = "Ambiance module"; if (SettingsVars[0].Taal == 2) dgvConfig.Rows[x].Cells[1].Value = "Module ambiance"; break;
 				}
 			}
 		}
