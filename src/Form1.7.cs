@@ -550,7 +550,7 @@ namespace MaxTool
 			}
 			else
 			{
-				dtpDiagMaxDate.Value = Convert.ToDateTime(x);
+				dtpDiagMaxDate.Value = DateTime.ParseExact(x, "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		}
         

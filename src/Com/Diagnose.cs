@@ -158,10 +158,12 @@ namespace MaxTool.Com
             LanIntro[1] = System.Convert.ToByte('d');
             LanIntro[2] = System.Convert.ToByte('1');
 
-            // If the intro cannot be sent, the method returns before Form1.code changes, so no
-            // receive loop is started.
+            // If the intro cannot be sent, the busy code is cleared and no receive loop is started.
             if (!LanSendIntro(LanIntro, 16))
+            {
+                StatusDefault();
                 return;
+            }
 
             // Must be set before BeginReceive. Otherwise the first block could arrive while
             // Form1.code still reads "d1", and ReceiveCallback would not handle it.
@@ -186,7 +188,10 @@ namespace MaxTool.Com
             LanIntro[2] = System.Convert.ToByte('3');
 
             if (!LanSendIntro(LanIntro, 16))
+            {
+                StatusDefault();
                 return;
+            }
 
             Form1.code = "ButtonScanSX";
 
@@ -211,7 +216,10 @@ namespace MaxTool.Com
             LanIntro[2] = System.Convert.ToByte('2');
 
             if (!LanSendIntro(LanIntro, 16))
+            {
+                StatusDefault();
                 return;
+            }
 
             System.Net.Sockets.Socket client = GetClient();
             client.BeginReceive(LanInput, 0, 32, System.Net.Sockets.SocketFlags.None,
@@ -225,7 +233,10 @@ namespace MaxTool.Com
             LanIntro[2] = System.Convert.ToByte('1');
 
             if (!LanSendIntro(LanIntro, 16))
+            {
+                StatusDefault();
                 return;
+            }
 
             Form1.code = "LdrScan";
 
@@ -249,7 +260,10 @@ namespace MaxTool.Com
             LanIntro[2] = System.Convert.ToByte('2');
 
             if (!LanSendIntro(LanIntro, 16))
+            {
+                StatusDefault();
                 return;
+            }
 
             System.Net.Sockets.Socket client = GetClient();
             client.BeginReceive(LanInput, 0, 32, System.Net.Sockets.SocketFlags.None,
@@ -266,7 +280,10 @@ namespace MaxTool.Com
             LanIntro[2] = System.Convert.ToByte('3');
 
             if (!LanSendIntro(LanIntro, 16))
+            {
+                StatusDefault();
                 return;
+            }
 
             System.Net.Sockets.Socket client = GetClient();
             client.BeginReceive(LanInput, 0, 32, System.Net.Sockets.SocketFlags.None,
@@ -286,7 +303,10 @@ namespace MaxTool.Com
             LanIntro[2] = System.Convert.ToByte('4');
             
             if (!LanSendIntro(LanIntro, 16))
+            {
+                StatusDefault();
                 return;
+            }
 
             if (Receive(1000) == true)
             {
@@ -349,7 +369,10 @@ namespace MaxTool.Com
             LanIntro[2] = System.Convert.ToByte('0');
 
             if (!LanSendIntro(LanIntro, 16))
+            {
+                StatusDefault();
                 return;
+            }
 
             LanOutput[0] = System.Convert.ToByte(Form1.ConversieVars[Globals.glForm1.dtpDiagCurrentClock.Value.Second].To); 
             LanOutput[1] = System.Convert.ToByte(Form1.ConversieVars[Globals.glForm1.dtpDiagCurrentClock.Value.Minute].To);
@@ -383,7 +406,10 @@ namespace MaxTool.Com
             LanIntro[2] = System.Convert.ToByte('0');
 
             if (!LanSendIntro(LanIntro, 16))
+            {
+                StatusDefault();
                 return;
+            }
 
             if (Receive(1000) == true)
             {
@@ -437,7 +463,10 @@ namespace MaxTool.Com
             LanIntro[6] = 2;
 
             if (!LanSendIntro(LanIntro, 16))
+            {
+                StatusDefault();
                 return;
+            }
 
             // Crc must start at 0 for each transfer. AddCrc then folds in exactly the two bytes
             // sent, and the result is compared with the controller's reply.
@@ -494,7 +523,10 @@ namespace MaxTool.Com
             LanIntro[5] = System.Convert.ToByte(data);
 
             if (!LanSendIntro(LanIntro, 16))
+            {
+                StatusDefault();
                 return;
+            }
 
             if (Receive(1000) == true)
             {
@@ -529,7 +561,10 @@ namespace MaxTool.Com
             LanIntro[2] = System.Convert.ToByte('0');
             
             if (!LanSendIntro(LanIntro, 16))
+            {
+                StatusDefault();
                 return;
+            }
 
             if (Receive(1000) == true)
             {
