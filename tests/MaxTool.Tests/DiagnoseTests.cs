@@ -186,6 +186,7 @@ namespace MaxTool.Tests
                 }
             });
         }
+
         /// <summary>
         /// With no controller each job shows the message and clears the busy state: also the stop
         /// of a scan whose controller went away. A later job then runs.
@@ -195,7 +196,7 @@ namespace MaxTool.Tests
         {
             Ui.Run(() =>
             {
-                var s = new StandIn();
+                using (var s = new StandIn())
                 using (var app = App.Start(s.Port))
                 {
                     app.Explore(Diagnose, Drukknoppen);
