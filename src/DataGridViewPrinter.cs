@@ -46,11 +46,15 @@ namespace MaxTool
         /// </summary>
         public bool DrawDataGridView(Graphics g)
         {
+            // Getekend in punten: libgdiplus (Mono) zet tekst op een printer altijd in punten,
+            // welke PageUnit ook geldt. De pagina-instellingen zijn in honderdsten van een inch.
+            g.PageUnit = GraphicsUnit.Point;
+            float punt = 72f / 100f;
             PageSettings ps = printDocument.DefaultPageSettings;
-            float links = ps.Margins.Left;
-            float boven = ps.Margins.Top;
-            float breedte = ps.Bounds.Width - ps.Margins.Left - ps.Margins.Right;
-            float onder = ps.Bounds.Height - ps.Margins.Bottom;
+            float links = ps.Margins.Left * punt;
+            float boven = ps.Margins.Top * punt;
+            float breedte = (ps.Bounds.Width - ps.Margins.Left - ps.Margins.Right) * punt;
+            float onder = (ps.Bounds.Height - ps.Margins.Bottom) * punt;
 
             // Zichtbare kolommen in de volgorde waarin ze getoond worden
             List<DataGridViewColumn> kolommen = new List<DataGridViewColumn>();

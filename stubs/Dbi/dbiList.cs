@@ -232,9 +232,18 @@ namespace Dbi.WinControl.List
                 document.PrintPage += PrintPage;
                 if (PrintReportType == enumPrintReportType.Preview)
                 {
-                    using (PrintPreviewDialog preview = new PrintPreviewDialog())
+                    // A preview window of its own: the print button of Mono's PrintPreviewDialog does nothing.
+                    using (Form preview = new Form())
+                    using (PrintPreviewControl view = new PrintPreviewControl())
                     {
-                        preview.Document = document;
+                        ToolStrip bar = new ToolStrip();
+                        bar.Items.Add("Print", null, delegate { document.PrintController = new StandardPrintController(); document.Print(); });
+                        view.Dock = DockStyle.Fill;
+                        view.Document = document;
+                        preview.Text = document.DocumentName;
+                        preview.Size = new Size(800, 600);
+                        preview.Controls.Add(view);
+                        preview.Controls.Add(bar);
                         preview.ShowDialog(FindForm());
                     }
                 }
@@ -616,7 +625,11 @@ namespace Dbi.WinControl.List
         private void PrintPage(object sender, PrintPageEventArgs e)
         {
             Graphics g = e.Graphics;
-            Rectangle margins = e.MarginBounds;
+            // Drawn in points: libgdiplus (Mono) places text on a printer in points whatever the
+            // page unit. The margins are in hundredths of an inch.
+            g.PageUnit = GraphicsUnit.Point;
+            Rectangle b = e.MarginBounds;
+            Rectangle margins = new Rectangle(b.X * 72 / 100, b.Y * 72 / 100, b.Width * 72 / 100, b.Height * 72 / 100);
             int y = margins.Top;
             y = PrintText(g, PrintPageTitleText, PrintPageTitleFont ?? Font, margins, y);
             y = PrintText(g, PrintPageSubTitleText, PrintPageSubTitleFont ?? Font, margins, y);
