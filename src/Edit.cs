@@ -147,8 +147,8 @@ namespace MaxTool
             grid.Columns[1].Width = 30;
             grid.Columns[2].Width = 30;
             
-            //13 regels 
-            for (i = 0; i < 13; i++) grid.Rows.Add();
+            //14 regels 
+            for (i = 0; i < 14; i++) grid.Rows.Add();
 
             //Vul eerte 2 regels
             for (i = 0; i < 2; i++)
@@ -221,7 +221,7 @@ namespace MaxTool
             grid.Columns[1].Width = 50;
             grid.Columns[2].Width = 50;
 
-            for (i = 0; i < 17; i++) grid.Rows.Add();
+            for (i = 0; i < 18; i++) grid.Rows.Add();
             //Modbus uitgangen
             for (i = 0; i < 18; i++)
             {

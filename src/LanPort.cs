@@ -176,13 +176,12 @@ namespace MaxTool
         }
 
         /// <summary>
-        /// Settings change only on OK. Convert.ToInt16 throws on text that is not a whole number
-        /// within -32768 to 32767.
+        /// Settings change only on OK. Convert.ToInt32 throws on text that is not a whole number.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
             Form1.SettingsVars[0].IPAdres = txbIPAdres.Text;
-            Form1.SettingsVars[0].IPPort = Convert.ToInt16(txbIPPort.Text);
+            Form1.SettingsVars[0].IPPort = Convert.ToInt32(txbIPPort.Text);
             DialogResult = DialogResult.OK;
             Close();
         }

@@ -451,6 +451,8 @@ namespace MaxTool
             this.rbArtsoundVars.TabIndex = 47;
             this.rbArtsoundVars.Text = "Art Sound (artsound.xml)";
             this.rbArtsoundVars.UseVisualStyleBackColor = true;
+            this.rbArtsoundVars.Click += new System.EventHandler(this.LoadGrid);
+            this.rbArtsoundVars.CheckedChanged += new System.EventHandler(this.LoadGrid);
             // 
             // rbModGegevens
             // 

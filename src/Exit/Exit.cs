@@ -209,8 +209,8 @@ namespace MaxTool.Exit
 
         private void btnAfsluiten_Click(object sender, EventArgs e)
         {
-            DialogResult = DialogResult.OK;
             afsluiten = 1;
+            DialogResult = DialogResult.OK;
             this.Close();
         }
 
