@@ -832,7 +832,7 @@ namespace MaxTool
 			projectload = 0;
 			SettingsVars[0].Path = "";
 			MakedgvConfigModules();
-			this.Text = "Max-Tool " + this.Version.Text;
+			this.Text = "Max-Tool " + this.Version;
 			saveToolStripMenuItem.Enabled = false;
 			UserControlsWissen();
 			SettingsVars[0].Path = "";

@@ -186,7 +186,7 @@ namespace MaxTool
             {
                 // When no path is stored, a Projects folder under the program folder is proposed
                 // and created if needed, so the dialog opens on an existing directory.
-                string path = Path.Combine(Application.StartupPath, "Projects");
+                string path = Application.StartupPath + "\\Projects\\";
                 if (!Directory.Exists(path)) Directory.CreateDirectory(path);
                 fileDialog.SelectedPath = path;
             }

@@ -1146,10 +1146,10 @@ namespace MaxTool
                 if (a == 17) test = "R";
                 // There is no try block in this method. A line that is not a byte number, or a
                 // file with more lines than fit in the row, throws out of Load itself.
-                if (File.Exists(Path.Combine(Form1.SettingsVars[0].Path, test + ".MOD")))
+                if (File.Exists(Form1.SettingsVars[0].Path + @"\" + test + ".MOD"))
                 {
                     int b = 0;
-                    sr = new StreamReader(Path.Combine(Form1.SettingsVars[0].Path, test + ".MOD"));
+                    sr = new StreamReader(Form1.SettingsVars[0].Path + @"\" + test + ".MOD");
                     while (!sr.EndOfStream)
                     {
                         Form1.ModGegevens[a, b] = Convert.ToByte(sr.ReadLine());

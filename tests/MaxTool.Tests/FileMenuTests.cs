@@ -61,8 +61,8 @@ namespace MaxTool.Tests
 
                     Ui.Click(app.Form, "saveAsToolStripMenuItem");
 
-                    // With no project path the dialog proposes <program folder>/Projects and creates it.
-                    Assert.Equal(projects, proposed());
+                    // With no project path the dialog proposes <program folder>\Projects\ and creates it.
+                    Assert.Equal(projects, proposed().Replace('\\', '/').TrimEnd('/'));
                     Assert.True(Directory.Exists(projects));
                     if (!had) Directory.Delete(projects);
                     var names = new[] { "config.xml", "outputnames.xml", "outputbuttonnames.xml", "buttons.xml", "sferen.xml",
