@@ -19,10 +19,17 @@ namespace MaxTool
         {
             // The tab-change handler is attached here in code, not in the designer.
             tabControl1.SelectedIndexChanged += new EventHandler(tabControl1_SelectedIndexChanged);
+            // Mono binds a plain List<T> read-only; the tables are edited in this grid.
+            dgvVars.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(dgvVars_DataBindingComplete);
             chbRoot.Checked = false;
             // Load runs once per form instance, so this clears the password only on the first
             // show.
             txbPaswoord.Text = "";
+        }
+
+        private void dgvVars_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            foreach (DataGridViewColumn column in dgvVars.Columns) column.ReadOnly = false;
         }
 
         /// <summary>

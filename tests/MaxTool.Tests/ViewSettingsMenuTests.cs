@@ -29,7 +29,10 @@ namespace MaxTool.Tests
                     var grid = Ui.Get<DataGridView>(viewer, "dgvVars");
                     Ui.Click(viewer, "rbDescriptionSferen");
                     Assert.Equal(100, grid.Rows.Count);
-                    grid.Rows[2].Cells[1].Value = "Avond";
+                    grid.CurrentCell = grid.Rows[2].Cells[1];
+                    Assert.True(grid.BeginEdit(true));
+                    grid.EditingControl.Text = "Avond";
+                    grid.EndEdit();
                     Ui.Click(viewer, "btnSave");
 
                     Assert.Equal("Avond", Form1.DescriptionSferenVars[2].Name);
