@@ -150,14 +150,15 @@ namespace MaxTool
             //14 regels 
             for (i = 0; i < 14; i++) grid.Rows.Add();
 
+            // The flags are shown as bools: Mono's check box cell checks only a bool value.
             //Vul eerte 2 regels
             for (i = 0; i < 2; i++)
             {
                 // Taal 1 shows NaamN and 2 shows NaamF. Other values leave the name empty.
                 if (Form1.SettingsVars[0].Taal == 1) grid.Rows[i].Cells[0].Value = Form1.EditVars[i].NaamN;
                 if (Form1.SettingsVars[0].Taal == 2) grid.Rows[i].Cells[0].Value = Form1.EditVars[i].NaamF;
-                grid.Rows[i].Cells[1].Value = Form1.EditVars[i].Max;
-                grid.Rows[i].Cells[2].Value = Form1.EditVars[i].File;
+                grid.Rows[i].Cells[1].Value = Form1.EditVars[i].Max != 0;
+                grid.Rows[i].Cells[2].Value = Form1.EditVars[i].File != 0;
             }
             //Vul regels 3 - 13
             for (i = 3; i < 12; i++)
@@ -166,8 +167,8 @@ namespace MaxTool
                 // lands in row 2.
                 if (Form1.SettingsVars[0].Taal == 1) grid.Rows[i - 1].Cells[0].Value = Form1.EditVars[i].NaamN;
                 if (Form1.SettingsVars[0].Taal == 2) grid.Rows[i - 1].Cells[0].Value = Form1.EditVars[i].NaamF;
-                grid.Rows[i - 1].Cells[1].Value = Form1.EditVars[i].Max;
-                grid.Rows[i - 1].Cells[2].Value = Form1.EditVars[i].File;
+                grid.Rows[i - 1].Cells[1].Value = Form1.EditVars[i].Max != 0;
+                grid.Rows[i - 1].Cells[2].Value = Form1.EditVars[i].File != 0;
             }
             //Extra vars
             for (i = 23; i < 26; i++)
@@ -175,8 +176,8 @@ namespace MaxTool
                 // EditVars[23] to [25] follow on rows 11 to 13, e.g. 23 - 12 = 11.
                 if (Form1.SettingsVars[0].Taal == 1) grid.Rows[i - 12].Cells[0].Value = Form1.EditVars[i].NaamN;
                 if (Form1.SettingsVars[0].Taal == 2) grid.Rows[i - 12].Cells[0].Value = Form1.EditVars[i].NaamF;
-                grid.Rows[i - 12].Cells[1].Value = Form1.EditVars[i].Max;
-                grid.Rows[i - 12].Cells[2].Value = Form1.EditVars[i].File;
+                grid.Rows[i - 12].Cells[1].Value = Form1.EditVars[i].Max != 0;
+                grid.Rows[i - 12].Cells[2].Value = Form1.EditVars[i].File != 0;
              }
             
             //kleur de kolommen van Max- en File var
@@ -227,8 +228,8 @@ namespace MaxTool
             {
                 // Labels the rows A to R: 0 + 65 is 'A', and 17 + 65 is 'R'.
                 grid.Rows[i].Cells[0].Value = Convert.ToChar(i + 65);
-                grid.Rows[i].Cells[1].Value = Form1.EditModVars[i].OmsUitgangen;
-                grid.Rows[i].Cells[2].Value = Form1.EditModVars[i].ModKnoppen;
+                grid.Rows[i].Cells[1].Value = Form1.EditModVars[i].OmsUitgangen != 0;
+                grid.Rows[i].Cells[2].Value = Form1.EditModVars[i].ModKnoppen != 0;
             }
             for (i = 0; i < 18; i++)
             {

@@ -99,9 +99,9 @@ namespace MaxTool.Tests
                     var flags = edit.dgvEdit.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                         .Select(r => r.Cells[0].Value + " " + r.Cells[1].Value + " " + r.Cells[2].Value).ToList();
                     Assert.Equal(14, flags.Count);
-                    Assert.Contains("Sferen 1 0", flags);
-                    Assert.Equal("Temperatuur 0 1", flags[13]);
-                    Assert.Equal("R 0 1", edit.dgvEditDetail.Rows[17].Cells[0].Value + " " + edit.dgvEditDetail.Rows[17].Cells[1].Value + " " + edit.dgvEditDetail.Rows[17].Cells[2].Value);
+                    Assert.Contains("Sferen True False", flags);
+                    Assert.Equal("Temperatuur False True", flags[13]);
+                    Assert.Equal("R False True", edit.dgvEditDetail.Rows[17].Cells[0].Value + " " + edit.dgvEditDetail.Rows[17].Cells[1].Value + " " + edit.dgvEditDetail.Rows[17].Cells[2].Value);
                     Assert.Empty(app.Errors);
                 }
             });
@@ -113,7 +113,7 @@ namespace MaxTool.Tests
             Ui.Run(() =>
             {
                 using (var standIn = new StandIn())
-                using (var app = App.Start(10))
+                using (var app = App.Start(standIn.Port, s => s.Element("ipadres").Value = "127.0.0.2"))
                 {
                     bool stayed = false;
                     Dialogs.Handlers["Compoort"] = f => f.BeginInvoke(new Action(() =>
@@ -135,11 +135,13 @@ namespace MaxTool.Tests
 
                     Dialogs.Handlers["LanPort"] = f =>
                     {
+                        // The port field is disabled: the dialog keeps the port of settings.xml.
+                        Assert.False(Ui.Get<TextBox>(f, "txbIPPort").Enabled);
                         Ui.Get<TextBox>(f, "txbIPAdres").Text = "127.0.0.1";
-                        Ui.Get<TextBox>(f, "txbIPPort").Text = standIn.Port.ToString();
                         Ui.Click(f, "btnOK");
                     };
                     Ui.Click(app.Form, "mnuSettingsLan");
+                    Assert.Equal("127.0.0.1", Menus.Setting(app, "ipadres"));
                     Assert.Equal(standIn.Port.ToString(), Menus.Setting(app, "ipport"));
                     Assert.Equal("1", Menus.Setting(app, "com"));
                     Assert.True(Ui.Get<ToolStripMenuItem>(app.Form, "mnuLan").Checked);
