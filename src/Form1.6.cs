@@ -17,6 +17,9 @@ namespace MaxTool
         private void MakedgvConfigModulesGo()
         {
             var dgvConfigModules = this.dgvConfigModules;
+            // Mono's Columns.Clear lets a pressed "config" cell repaint after its column is gone,
+            // which throws; the current cell is left first.
+            dgvConfigModules.CurrentCell = null;
             dgvConfigModules.Columns.Clear();
             dgvConfigModules.Columns.Add(new DataGridViewTextBoxColumn());
             dgvConfigModules.Columns.Add(new DataGridViewTextBoxColumn());

@@ -102,11 +102,15 @@ namespace MaxTool.Tests
                     Ui.Click(app.Form, "mnuNew");
                     Assert.Equal(255, Form1.ModGegevens[0, 0]);
 
+                    // The user last clicked a module's "config" cell.
+                    app.Explore(0, 0);
+                    var grid = Ui.Get<DataGridView>(app.Form, "dgvConfigModules");
+                    grid.CurrentCell = grid.Rows[0].Cells[3];
+                    Ui.Call(grid.CurrentCell, "OnMouseDown", new DataGridViewCellMouseEventArgs(3, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
                     Menus.AnswerOpen(Path.Combine(proj, "config.xml"));
                     Ui.Click(app.Form, "OpenToolStripMenuItem");
 
                     Assert.Empty(Dialogs.Messages);
-                    var grid = Ui.Get<DataGridView>(app.Form, "dgvConfigModules");
                     Assert.Equal("Temperatuurmodule", grid.Rows[0].Cells[1].Value);
                     Assert.Equal('A', grid.Rows[0].Cells[2].Value);
                     Assert.Equal("Avond", Form1.DescriptionSferenVars[0].Name);
