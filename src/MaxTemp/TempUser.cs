@@ -392,13 +392,6 @@ namespace MaxTool.MaxTemp
                     dgvOverzicht.Rows[i].Cells["actueel"].Style = inactive;
                 }
                 
-                else if (ActTemp[i*2] != 0 && ActTemp[i*2] != 240)
-                //alleen treden positief en negatief 
-                {
-                    // A non-zero fraction shows as whole,fraction, e.g. 21 and 5 give "21,5°C".
-                    dgvOverzicht.Rows[i].Cells["actueel"].Value = ActTemp[(i*2) + 1] + "," + ActTemp[i*2] + "°C";
-                    dgvOverzicht.Rows[i].Cells["actueel"].Style = zero;
-                }
                     //2 cellen tussen nul en 1 dus 39 en 87 betekenen 39/10 = 3,9 graden
                 else if (ActTemp[i*2] == 0)
                 {
@@ -434,6 +427,13 @@ namespace MaxTool.MaxTemp
                 {
                     dgvOverzicht.Rows[i].Cells["actueel"].Value = "Wrong ID or Ch";
                     dgvOverzicht.Rows[i].Cells["actueel"].Style = inactive;
+                }
+                else if (ActTemp[i*2] != 0 && ActTemp[i*2] != 240)
+                //alleen treden positief en negatief 
+                {
+                    // A non-zero fraction shows as whole,fraction, e.g. 21 and 5 give "21,5°C".
+                    dgvOverzicht.Rows[i].Cells["actueel"].Value = ActTemp[(i*2) + 1] + "," + ActTemp[i*2] + "°C";
+                    dgvOverzicht.Rows[i].Cells["actueel"].Style = zero;
                 }
                     
             }
