@@ -315,6 +315,9 @@ namespace MaxTool
             dgvOmschrijving.Columns[1].Resizable = DataGridViewTriState.False;
 
             dgvOmschrijving.Columns[0].ReadOnly = true;          
+            // A grid bound to a plain list gets read-only columns under Mono; the descriptions are
+            // typed in column 1.
+            dgvOmschrijving.Columns[1].ReadOnly = false;
             // A fixed row count keeps row i mapped to entry i, and leaves no empty new row for
             // BtnClose's loop to visit.
             dgvOmschrijving.AllowUserToAddRows = false;

@@ -56,15 +56,17 @@ namespace MaxTool.Tests
                     ts.cmbMinuten.SelectedIndex = 5;
                     Ui.Click(ts, "tsbApply");
 
-                    Dialogs.Handlers["Omschrijving"] = f => f.BeginInvoke((Action)(() =>
+                    Dialogs.Handlers["Omschrijving"] = f => Modal.Later(f, () =>
                     {
                         var grid = Ui.Get<DataGridView>(f, "dgvOmschrijving");
                         Ui.PumpUntil(() => grid.Columns.Count == 2);
-                        grid.Rows[0].Cells[1].Value = "Comfort";
-                        grid.Rows[1].Cells[1].Value = "Nacht";
+                        TemperatureTests.Enter(grid, 1, 0, "Comfort");
+                        TemperatureTests.Enter(grid, 1, 1, "Nacht");
                         Ui.Click(f, "btnClose");
-                    }));
+                    });
+                    Modal.Failure = null;
                     Ui.Click(ts, "EditTempsfeerBenaming");
+                    if (Modal.Failure != null) throw Modal.Failure;
                     Assert.Equal("Comfort", Form1.DescriptionMaxTempsferenVars[0].Name);
 
                     Ui.Click(ts, "tsbWriteMax");

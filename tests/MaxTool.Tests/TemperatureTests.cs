@@ -42,6 +42,7 @@ namespace MaxTool.Tests
                 using (var app = App.Start(ctl.Port))
                 {
                     TwoValves();
+                    Modal.Failure = null;
                     ctl.Type("wire 28A1B2C3D4E5F607 0");
                     ctl.Type("wire 12F0E1D2C3B4A596 1");
                     app.Explore(0, 5);
@@ -53,14 +54,14 @@ namespace MaxTool.Tests
                     Enter(g, 1, 1, "Keuken");
                     Enter(g, 2, 1, "Groep 2");
 
-                    Dialogs.Handlers["frmID"] = f =>
+                    Dialogs.Handlers["frmID"] = f => Modal.Later(f, () =>
                     {
                         Ui.Click(f, "btnScan");
                         Ui.Click(f, "btnOK");
-                    };
+                    });
                     Ui.Call(tu, "dgvOverzicht_CellClick", g, new DataGridViewCellEventArgs(3, 0));
 
-                    Dialogs.Handlers["frmInstelling"] = f =>
+                    Dialogs.Handlers["frmInstelling"] = f => Modal.Later(f, () =>
                     {
                         var rb = Ui.Get<RadioButton[]>(f, "Rb");
                         Ui.Call(f, "rb_Click", rb[0], EventArgs.Empty);                 // Monday
@@ -72,26 +73,27 @@ namespace MaxTool.Tests
                         copy.SelectedIndex = copy.Items.IndexOf("Keuken");
                         Ui.Click(f, "btnCopy");
                         Ui.Click(f, "btnCancel");
-                    };
+                    });
                     Ui.Call(tu, "dgvOverzicht_CellClick", g, new DataGridViewCellEventArgs(4, 0));
 
-                    Dialogs.Handlers["frmKlep"] = f =>
+                    Dialogs.Handlers["frmKlep"] = f => Modal.Later(f, () =>
                     {
                         Ui.Get<ComboBox>(f, "cmbGroep").SelectedItem = "Groep 1";
                         Ui.Get<ComboBox>(f, "cmbUitgang").SelectedItem = "Klep keuken";
                         Ui.Get<ComboBox>(f, "cmbPomp").SelectedIndex = 1;
                         Ui.Click(f, "btnOK");
-                    };
+                    });
                     Ui.Call(tu, "dgvOverzicht_CellClick", g, new DataGridViewCellEventArgs(5, 1));
 
-                    Dialogs.Handlers["frmPompen"] = f =>
+                    Dialogs.Handlers["frmPompen"] = f => Modal.Later(f, () =>
                     {
                         Ui.Get<ComboBox>(f, "cmbGroepP1").SelectedItem = "Groep 1";
                         Ui.Get<ComboBox>(f, "cmbUitgangP1").SelectedItem = "Klep living";
                         Ui.Click(f, "btnOK");
-                    };
+                    });
                     Ui.Click(tu, "btnPompen");
                     Ui.Get<ComboBox>(tu, "cmbInterval").SelectedIndex = 9;
+                    if (Modal.Failure != null) throw Modal.Failure;
 
                     Assert.Equal(new byte[] { 0x28, 0xA1, 0x07, 0 }, new[] { Form1.TempIDVars[0].ID1, Form1.TempIDVars[0].ID2, Form1.TempIDVars[0].ID8, Form1.TempIDVars[0].Ch });
                     Assert.Equal(new byte[] { 0x12, 1 }, new[] { Form1.TempLedIDVars[0].ID1, Form1.TempLedIDVars[0].Ch });
@@ -194,11 +196,11 @@ namespace MaxTool.Tests
                 {
                     app.Explore(0, 5);
                     var tu = Ui.Get<TempUser>(app.Form, "TempUser");
-                    Dialogs.Handlers["frmID"] = f => f.BeginInvoke((Action)(() =>
+                    Dialogs.Handlers["frmID"] = f => Modal.Later(f, () =>
                     {
                         Enter(Ui.Get<DataGridView>(f, "dgvID"), 2, 0, "ZZ");
                         Ui.Click(f, "btnOK");
-                    }));
+                    });
                     Ui.Call(tu, "dgvOverzicht_CellClick", tu.dgvOverzicht, new DataGridViewCellEventArgs(3, 0));
                     Assert.True(Ui.PumpUntil(() => Dialogs.Messages.Count > 0));
                     Assert.Equal("ID nummer van Temperatuur niet correct !", Dialogs.Messages[0]);
