@@ -107,7 +107,7 @@ namespace MaxTool.Tests
                     Form1.TempIDVars[0].ID2 = 0;
                     Form1.TempDivVars[0].Afw = 30;
                     Form1.TempKlepVars[1].Adres = 255;
-                    Form1.TempKlepVars[24].Uitgang = 9;
+                    Form1.TempKlepVars[24].Adres = 255;
                     Form1.TempPeriodesVars[7 + 1].P2m = 0;
                     Form1.TempTempVars[7 + 1].T2 = 0;
                     Ui.Click(tu, "ReadMax");
@@ -120,7 +120,7 @@ namespace MaxTool.Tests
                     Assert.Equal(35, Form1.TempDivVars[0].Afw);
                     Assert.Equal(1, Form1.TempDivVars[1].Pomp);
                     Assert.Equal(new byte[] { 65, 1 }, new[] { Form1.TempKlepVars[1].Adres, Form1.TempKlepVars[1].Uitgang });
-                    Assert.Equal(0, Form1.TempKlepVars[24].Uitgang);
+                    Assert.Equal(new byte[] { 65, 0 }, new[] { Form1.TempKlepVars[24].Adres, Form1.TempKlepVars[24].Uitgang });
                     Assert.Equal(10, Form1.TempKlepVars[27].Adres);
                     // Monday of room 1 was copied to its Tuesday and to all days of room 2.
                     Assert.Equal(new byte[] { 9, 30, 165 }, new[] { Form1.TempPeriodesVars[1].P2h, Form1.TempPeriodesVars[1].P2m, Form1.TempTempVars[1].T2 });
