@@ -815,7 +815,8 @@ namespace MaxTool.Alarmmodule
 				else if (OutputAll.GetGroep(groep, omschrijving) == Taal.GroepGeenActie) itemDicht.Nodes[0].SetCellText(1, OutputAll.GetGroep(groep, omschrijving));
 				else itemDicht.Nodes[0].SetCellText(1, OutputAll.GetGroep(groep, omschrijving) + " / " + OutputAll.GetNaam(groep, omschrijving) + " / " + acties[ActieKeuze(open_type, actie)]);
 				
-				// A stop byte of 25 (no window) or 255 (not read) hides the period.
+				// A stop byte of 25 (no window) or 255 (not read) hides the period; for P2 the
+				// no-window mark is 42, as the editors write it.
 				if (Form1.ModGegevens[det_adres, 223 + det_nr * 5] == 25 || Form1.ModGegevens[det_adres, 223 + det_nr * 5] == 255)
 				{
 					p1_start = ""; p1_stop = "";
@@ -826,7 +827,7 @@ namespace MaxTool.Alarmmodule
 					p1_stop = "-" + Form1.ModGegevens[det_adres, 223 + det_nr * 5] + "H ";
 				}
 
-				if (Form1.ModGegevens[det_adres, 225 + det_nr * 5] == 25 || Form1.ModGegevens[det_adres, 225 + det_nr * 5] == 255)
+				if (Form1.ModGegevens[det_adres, 225 + det_nr * 5] == 42 || Form1.ModGegevens[det_adres, 225 + det_nr * 5] == 255)
 				{
 					p2_start ="";
 					p2_stop = "";

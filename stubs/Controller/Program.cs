@@ -350,16 +350,19 @@ namespace ControllerStandIn
         /// Module data of module m, made on first use. A module not yet written holds 42 ('*', the
         /// program's "no action" mark); a temperature module (type 2 in the configuration at
         /// A0:0000) holds 0, since the program reads its bytes as hours and minutes. 255 would make
-        /// the program treat the module as never read in. Call with Gate held.
+        /// the program treat the module as never read in. A simulation module (type 7) holds at
+        /// 125..132 what SimuUser reads as "no condition" and a sensitivity its list offers (2).
+        /// Call with Gate held.
         /// </summary>
         static byte[] Module(int m)
         {
             if (Modules[m] == null)
             {
-                byte fill = 42;
+                byte fill = 42, type = 0xFF;
                 for (int i = 0; i < 18; i++)
-                    if (Eeprom1[i] == 'A' + m) { if (Eeprom1[18 + i] == 2) fill = 0; break; }
+                    if (Eeprom1[i] == 'A' + m) { type = Eeprom1[18 + i]; if (type == 2) fill = 0; break; }
                 Modules[m] = Filled(1024, fill);
+                if (type == 7) Array.Copy(new byte[] { 60, 0, 25, 0, 25, 1, 42, 2 }, 0, Modules[m], 125, 8);
             }
             return Modules[m];
         }
