@@ -148,6 +148,9 @@ namespace MaxTool.IRmodule
             if (Form1.SettingsVars[0].Taal == 2) dgv.Rows[11].Cells[4].Value = "Editer";
             if (Form1.SettingsVars[0].Taal == 1) dgv.Rows[11].Cells[5].Value = "Wissen";
             if (Form1.SettingsVars[0].Taal == 2) dgv.Rows[11].Cells[5].Value = "Effacer";
+            // Row 12 is a row of its own: Mono keeps no values in the grid's new-row placeholder.
+            dgv.AllowUserToAddRows = false;
+            dgv.Rows.Add();
             dgv.Rows[12].Cells[0].Value = "Ch-";
             if (Form1.SettingsVars[0].Taal == 1) dgv.Rows[12].Cells[4].Value = "Editeren";
             if (Form1.SettingsVars[0].Taal == 2) dgv.Rows[12].Cells[4].Value = "Editer";

@@ -319,4 +319,67 @@ namespace MaxTool.Tests
             Project.Cleanup(path);
         }
     }
+
+    public class IrTests
+    {
+        static void Map(object ir, int key, string groep, string naam, string actie)
+        {
+            Ui.Call(ir, "dgvOverzicht_CellClick", Ui.Get<DataGridView>(ir, "dgvOverzicht"), new DataGridViewCellEventArgs(4, key));
+            Project.Pick(Ui.Get<ComboBox>(ir, "cmbGroep"), groep);
+            Project.Pick(Ui.Get<ComboBox>(ir, "cmbOmschrijving"), naam);
+            Project.Pick(Ui.Get<ComboBox>(ir, "cmbActie"), actie);
+            Ui.Click(ir, "SaveTSButton");
+        }
+
+        static string[] Row(DataGridView g, int key) { return new[] { (string)g[1, key].Value, (string)g[2, key].Value, (string)g[3, key].Value }; }
+
+        [Fact]
+        public void RemoteKeysAreMappedWrittenAndReadAsModuleData()
+        {
+            string path = Project.Make();
+            using (var standIn = new StandIn())
+                Ui.Run(() =>
+                {
+                    using (var app = Project.Start(standIn, path))
+                    {
+                        Project.Explore(app, 1, "I.R.");
+                        var ir = Ui.Get<IRmodule.IrUser>(app.Form, "IrUser");
+                        var g = Ui.Get<DataGridView>(ir, "dgvOverzicht");
+                        var ruimte = Ui.Get<ComboBox>(ir, "cmbRuimte");
+                        Project.Pick(ruimte, "IR salon");
+                        Assert.Contains(Dialogs.Messages, m => m.StartsWith("Gegevens zijn nog niet ingelezen"));
+                        Assert.False(Ui.Get<ToolStripButton>(ir, "WriteMax").Enabled);
+                        Ui.Click(ir, "ReadMax");
+                        Assert.True(app.WaitIdle());
+
+                        Project.Pick(ruimte, "IR salon");
+                        Map(ir, 0, "Groep 3", "Lamp keuken", "Toggle");
+                        Map(ir, 10, "Groep 6", "Spots", "Dim 30%");
+                        Map(ir, 5, "Groep 3", "Lamp living", "Uit");
+                        Dialogs.MessageAnswer = DialogResult.Yes;
+                        Ui.Call(ir, "dgvOverzicht_CellClick", g, new DataGridViewCellEventArgs(5, 5));
+                        Project.Pick(ruimte, "IR bureau");
+                        Map(ir, 12, "Groep 3", "Lamp living", "Aan");
+
+                        Ui.Click(ir, "WriteMax");
+                        Assert.True(app.WaitIdle(120000));
+                        Assert.True(standIn.Saw("M0 module E: 509 byte(s) stored"));
+
+                        Project.Pick(ruimte, "IR bureau");
+                        Map(ir, 12, "Groep 3", "Lamp keuken", "Uit");
+                        Ui.Click(ir, "ReadMax");
+                        Assert.True(app.WaitIdle());
+                        Project.Pick(ruimte, "IR bureau");
+                        Assert.Equal(new[] { "Groep 3", "Lamp living", "Aan" }, Row(g, 12));
+                        Assert.Equal("", g[1, 0].Value);
+                        Project.Pick(ruimte, "IR salon");
+                        Assert.Equal(new[] { "Groep 3", "Lamp keuken", "Toggle" }, Row(g, 0));
+                        Assert.Equal(new[] { "Groep 6", "Spots", "Dim 30%" }, Row(g, 10));
+                        Assert.Equal(new[] { "", "", "" }, Row(g, 5));
+                        Assert.Empty(app.Errors);
+                    }
+                });
+            Project.Cleanup(path);
+        }
+    }
 }
