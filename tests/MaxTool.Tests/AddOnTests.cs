@@ -382,4 +382,80 @@ namespace MaxTool.Tests
             Project.Cleanup(path);
         }
     }
+
+    public class ArtSoundTests
+    {
+        static void Edit(DataGridView g, int col, int row, string value)
+        {
+            g.CurrentCell = g[col, row];
+            g.BeginEdit(true);
+            var cb = g.EditingControl as ComboBox;
+            if (cb != null) cb.SelectedItem = value; else g.EditingControl.Text = value;
+            g.EndEdit();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void RoomsAndPresetsAreNamedSavedAndZonesAreSwitched()
+        {
+            string path = Project.Make();
+            using (var standIn = new StandIn())
+                Ui.Run(() =>
+                {
+                    using (var app = Project.Start(standIn, path))
+                    {
+                        Project.Explore(app, 0, "Configuratie");
+                        Ui.Click(app.Form, "btnArtSoundConfig");
+                        var config = Ui.Get<ArtSound.ArtConfig>(app.Form, "ArtConfig");
+                        var rooms = Ui.Get<DataGridView>(config, "dgvRuimte");
+                        var presets = Ui.Get<DataGridView>(config, "dgvPreset");
+                        Edit(presets, 1, 0, "Radio 1");
+                        Edit(presets, 1, 1, "CD");
+                        Ui.Click(config, "btnExit");
+                        Ui.Click(app.Form, "btnArtSoundConfig");    // the source list now names the presets
+                        config = Ui.Get<ArtSound.ArtConfig>(app.Form, "ArtConfig");
+                        rooms = Ui.Get<DataGridView>(config, "dgvRuimte");
+                        Edit(rooms, 1, 0, "Keuken");
+                        Edit(rooms, 2, 0, "35");
+                        Edit(rooms, 3, 0, "2 - CD");
+                        Edit(rooms, 1, 1, "Living");
+                        Edit(rooms, 1, 2, " ");                     // a blank name is stored as "-"
+                        Assert.Equal("-", rooms[1, 2].Value);
+                        Ui.Click(config, "btnExit");
+                        Assert.True(config.IsDisposed);
+                        Ui.Click(app.Form, "saveToolStripMenuItem");
+                        var names = Project.Saved(path, "artsound.xml").Elements("nr").Select(n => n.Element("name").Value).ToList();
+                        Assert.Equal(new[] { "Keuken", "Living", "-", "-", "Radio 1", "CD" }, names.Take(6));
+                        Assert.Equal(new[] { "35", "2" }, names.Skip(11).Take(2));
+
+                        Project.Explore(app, 3, "Audio");
+                        var audio = Ui.Get<ArtSound.ArtUser>(app.Form, "ArtUser");
+                        var on = Ui.Get<Button[]>(audio, "BtnOn");
+                        var vol = Ui.Get<ListBox[]>(audio, "LbVol");
+                        var bron = Ui.Get<ListBox[]>(audio, "LbBron");
+                        on[1].PerformClick();                       // no default volume: nothing is sent
+                        Assert.Equal("", Form1.code);
+                        on[0].PerformClick();
+                        Assert.True(app.WaitIdle(10000));
+                        Assert.True(Ui.PumpUntil(() => standIn.Saw("C3 address 160, bytes 33 2")));
+                        Assert.True(standIn.Saw("C3 address 160, bytes 1 0"));
+                        Assert.True(standIn.Saw("C3 address 160, bytes 32 " + Form1.ConversieVars[35].To));
+                        Assert.Equal(7, vol[0].SelectedIndex);
+                        Assert.Equal("CD", bron[0].Text);
+                        vol[0].SelectedIndex = 10;
+                        Assert.True(app.WaitIdle(10000));
+                        Assert.True(Ui.PumpUntil(() => standIn.Saw("C1 address 160, bytes 32 " + Form1.ConversieVars[50].To)));
+                        bron[0].SelectedIndex = 0;
+                        Assert.True(app.WaitIdle(10000));
+                        Assert.True(Ui.PumpUntil(() => standIn.Saw("C1 address 160, bytes 33 1")));
+                        Ui.Get<Button[]>(audio, "BtnOff")[0].PerformClick();
+                        Assert.True(app.WaitIdle(10000));
+                        Assert.True(Ui.PumpUntil(() => standIn.Saw("C1 address 160, bytes 0 0")));
+                        Assert.False(standIn.Saw("address 161"));
+                        Assert.Empty(app.Errors);
+                    }
+                });
+            Project.Cleanup(path);
+        }
+    }
 }
