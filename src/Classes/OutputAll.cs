@@ -189,8 +189,7 @@ namespace MaxTool.Classes
                     }
                 }
             }
-            // Same rule over 96 numbers and 96 records; these entries share Type 15 with the audio
-            // zones.
+            // Same rule over 96 numbers and 96 records; Type 16, the type GroupAll gives this group.
             for (i = 0; i < 96; i++)
             {
                 int j;
@@ -198,7 +197,7 @@ namespace MaxTool.Classes
                 {
                     if (Form1.MaxTempsferenVars[j].Nr == i)
                     {
-                        _outputall = new OutputAll { Naam = (i + 1) + " - " + Form1.DescriptionMaxTempsferenVars[i].Name, Nr = i, Groep = Taal.MaxTempsferen, Type = 15, Adres = 85 };
+                        _outputall = new OutputAll { Naam = (i + 1) + " - " + Form1.DescriptionMaxTempsferenVars[i].Name, Nr = i, Groep = Taal.MaxTempsferen, Type = 16, Adres = 85 };
                         OutputAll.Uitgangen.Add(_outputall);
                         break;
                     }

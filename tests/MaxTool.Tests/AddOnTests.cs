@@ -125,6 +125,34 @@ namespace MaxTool.Tests
             Project.Pick(Ui.Get<ListBox>(dk, "lbActie"), actie);
         }
 
+        /// <summary>
+        /// A Max temperature scene is switched with the codes of its actions (Uit 0, Aan 1,
+        /// Toggle 2), as the other scene groups are, and the grid names the action again.
+        /// </summary>
+        [Fact]
+        public void AKeyGivenAMaxTemperatureSceneKeepsItsActionCode()
+        {
+            Ui.Run(() =>
+            {
+                using (var app = App.Start())
+                {
+                    Form1.MaxTempsferenVars[0].Nr = 0;
+                    app.Explore(0, 2);
+                    var dk = Ui.Get<Dallas.DallasKnoppen>(app.Form, "DallasKnoppen");
+                    Form1.DallasButtonVars[0].ID = "0102030405060708";
+                    Ui.Call(dk, "VulGegevens");
+                    Ui.Call(dk, "dgvOverzicht_CellClick", Grid(dk), new DataGridViewCellEventArgs(6, 0));
+                    Project.Pick(Ui.Get<ListBox>(dk, "lbGroep"), "Max Tempsferen");
+                    var scene = Ui.Get<ListBox>(dk, "lbOmschrijving");
+                    scene.SelectedIndex = 0;
+                    Project.Pick(Ui.Get<ListBox>(dk, "lbActie"), "Aan");
+                    Assert.Equal(1, Form1.DallasButtonVars[0].Actie1);
+                    Ui.Call(dk, "VulGegevens");
+                    Assert.Equal("Aan", Grid(dk)[5, 0].Value);
+                }
+            });
+        }
+
         [Fact]
         public void KeysAreScannedNamedGivenActionsCompactedWrittenReadAndSaved()
         {
