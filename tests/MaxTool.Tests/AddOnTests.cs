@@ -486,4 +486,77 @@ namespace MaxTool.Tests
             Project.Cleanup(path);
         }
     }
+
+    /// <summary>
+    /// A controller that answers wrongly: a Dallas record acknowledged with a wrong checksum, and
+    /// module data that ends in two 238 in a row. Each job must say so and end.
+    /// </summary>
+    public class WrongAnswerTests
+    {
+        static byte[] Frame(byte b) { var f = Enumerable.Repeat((byte)0xFF, 32).ToArray(); f[0] = b; return f; }
+
+        static void Peer(System.Net.Sockets.TcpListener l)
+        {
+            try
+            {
+                while (true)
+                {
+                    var s = l.AcceptSocket();
+                    new System.Threading.Thread(() =>
+                    {
+                        try
+                        {
+                            var intro = new byte[16];
+                            for (int got = 0; got < 16;) got += s.Receive(intro, got, 16 - got, System.Net.Sockets.SocketFlags.None);
+                            if (intro[1] == 'D') { var rec = new byte[64]; for (int got = 0; got < 64;) got += s.Receive(rec, got, 64 - got, System.Net.Sockets.SocketFlags.None); s.Send(Frame(0)); }
+                            if (intro[1] == 'm') foreach (byte b in new byte[] { 170, 7, 238, 238 }) s.Send(Frame(b));
+                            s.Receive(new byte[16]);
+                        }
+                        catch (System.Net.Sockets.SocketException) { }
+                        s.Close();
+                    }) { IsBackground = true }.Start();
+                }
+            }
+            catch (System.Net.Sockets.SocketException) { }
+        }
+
+        [Fact]
+        public void AWrongChecksumOrTwo238EndTheJobWithAMessage()
+        {
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            new System.Threading.Thread(() => Peer(l)) { IsBackground = true }.Start();
+            string path = Project.Make();
+            try
+            {
+                Ui.Run(() =>
+                {
+                    using (var app = App.Start(((System.Net.IPEndPoint)l.LocalEndpoint).Port, s =>
+                    {
+                        s.Element("path").Value = path;
+                        s.Element("startproject").Value = "1";
+                    }))
+                    {
+                        app.Explore(0, 2);
+                        var dk = Ui.Get<Dallas.DallasKnoppen>(app.Form, "DallasKnoppen");
+                        Ui.Click(dk, "WriteMax");
+                        Assert.True(app.WaitIdle(10000));
+                        Assert.Contains(Dialogs.Messages, m => m.StartsWith("CRC error !") && m.Contains("MAX CRC = 0"));
+                        Assert.Equal(1, Form1.EditVars[24].Max);
+                        Assert.True(Ui.Get<DataGridView>(dk, "dgvOverzicht").Enabled);
+
+                        Project.Explore(app, 1, "Detectoren");
+                        var au = Ui.Get<Alarmmodule.AlarmUser>(app.Form, "AlarmUser");
+                        Project.Pick(Ui.Get<ComboBox>(au, "cmbRuimte"), "Detector hal");
+                        Ui.Click(au, "ReadMax");
+                        Assert.True(app.WaitIdle(10000));
+                        Assert.Contains("Ontvangen van gegevens niet gelukt !", Dialogs.Messages);
+                        Assert.Equal(7, Form1.ModGegevens[2, 0]);
+                        Assert.Empty(app.Errors);
+                    }
+                });
+            }
+            finally { l.Stop(); Project.Cleanup(path); }
+        }
+    }
 }
