@@ -668,6 +668,9 @@ namespace MaxTool.Dallas
 
         private void DallasKnoppen_Load(object sender, EventArgs e)
         {
+            // Mono leaves the last button of this strip where an early, narrower layout put it
+            // (drawn over "Scan start" and not clickable) until the strip is laid out again.
+            tsStrip2.PerformLayout();
             panDetail.Location = new System.Drawing.Point(3, 225);
             panDetail.Visible = false;
             dgvOverzicht.Height = 420;

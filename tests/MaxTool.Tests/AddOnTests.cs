@@ -165,6 +165,8 @@ namespace MaxTool.Tests
                         app.Explore(0, 2);
                         var dk = Ui.Get<Dallas.DallasKnoppen>(app.Form, "DallasKnoppen");
                         var g = Grid(dk);
+                        var strip = Ui.Get<ToolStrip>(dk, "tsStrip2");   // "Tweede functie" sits after "Eerste functie"
+                        Assert.True(strip.Items[4].Bounds.Left >= strip.Items[3].Bounds.Right);
 
                         Ui.Click(dk, "tsBtnScanStart");
                         Assert.True(Ui.PumpUntil(() => standIn.Saw("d5 scan started")));
