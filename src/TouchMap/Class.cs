@@ -25,7 +25,9 @@ namespace MaxTool.TouchMap
                     //Immagine relativa
                     try
                     {
-                        return Image.FromFile(Form1.SettingsVars[0].Path + "\\Images\\" + Path.GetFileName(path));
+                        // Image.FromFile takes the path as it stands (MONO_IOMAP does not reach it),
+                        // so the separators are those of the platform.
+                        return Image.FromFile((Form1.SettingsVars[0].Path + "\\Images\\" + Path.GetFileName(path)).Replace('\\', Path.DirectorySeparatorChar));
                     }
                     catch
                     {

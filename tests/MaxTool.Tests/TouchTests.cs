@@ -80,6 +80,7 @@ namespace MaxTool.Tests
                         Ui.Click(t, "btnSetupKnoppen");
                         Ui.Click(t, "btnSetupKleuren");
                         Ui.Click(t, "btnExit");
+                        Assert.NotNull(Ui.Get<Dbi.WinControl.ExplorerBar.dbiExplorerBar>(t, "dbiExplorerBar").Lists[0].Items[0].Image);
 
                         var buttons = Ui.Get<dbiButton[]>(t, "myButtons");
                         Ui.Call(t, "b_Click", buttons[0], EventArgs.Empty);
