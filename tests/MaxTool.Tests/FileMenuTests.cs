@@ -47,7 +47,6 @@ namespace MaxTool.Tests
             {
                 using (var app = App.Start())
                 {
-                    Ui.Click(app.Form, "mnuNew");
                     string proj = Menus.Folder(app, "proj");
                     Form1.ConfigVars[0].Adres = 'A';
                     Form1.ConfigVars[0].Type = 0;
@@ -61,7 +60,7 @@ namespace MaxTool.Tests
 
                     Ui.Click(app.Form, "saveAsToolStripMenuItem");
 
-                    // With no project path the dialog proposes <program folder>\Projects\ and creates it.
+                    // At the first start (no project path yet) the dialog proposes <program folder>\Projects\ and creates it.
                     Assert.Equal(projects, proposed().Replace('\\', '/').TrimEnd('/'));
                     Assert.True(Directory.Exists(projects));
                     if (!had) Directory.Delete(projects);
@@ -178,7 +177,7 @@ namespace MaxTool.Tests
                     Ui.Click(app.Form, "exitToolStripMenuItem");
                     Assert.True(app.Form.IsDisposed);
                     Assert.Equal(new[] { "Sferen", "Sferen", "Sferen" }, shown);
-                    Assert.Equal("-", Menus.Setting(app, "path"));
+                    Assert.Equal("", Menus.Setting(app, "path"));
                     Assert.Empty(app.Errors);
                 }
                 using (var app = App.Start())
