@@ -318,7 +318,7 @@ namespace MaxTool.MaxTemp
            LanIntro[0] = 0xED;
            LanIntro[1] = Convert.ToByte('x');
            LanIntro[2] = Convert.ToByte('0');
-           if (!LanSendIntro(LanIntro, 16)) return;
+           if (!LanSendIntro(LanIntro, 16)) { StatusDefault(); return; }
 		   
            do
            {

@@ -184,6 +184,34 @@ namespace MaxTool.Tests
         }
 
         /// <summary>
+        /// An id scan that finds no controller says so and clears the busy code, so later jobs run.
+        /// </summary>
+        [Fact]
+        public void AnIdScanWithoutAControllerReportsItAndLeavesTheProgramFree()
+        {
+            var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            Ui.Run(() =>
+            {
+                using (var app = App.Start(port))
+                {
+                    app.Explore(0, 5);
+                    var tu = Ui.Get<TempUser>(app.Form, "TempUser");
+                    Dialogs.Handlers["frmID"] = f => Modal.Later(f, () =>
+                    {
+                        Ui.Click(f, "btnScan");
+                        Ui.Click(f, "btnCancel");
+                    });
+                    Ui.Call(tu, "dgvOverzicht_CellClick", tu.dgvOverzicht, new DataGridViewCellEventArgs(3, 0));
+                    Assert.Contains("Geen verbinding met Max200!", Dialogs.Messages);
+                    Assert.Equal("", Form1.code);
+                }
+            });
+        }
+
+        /// <summary>
         /// A sensor id that is no hex number is refused with a message and not stored; a room name
         /// typed below an unnamed room is not kept, so the names stay filled from the top.
         /// </summary>
