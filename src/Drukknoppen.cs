@@ -176,15 +176,15 @@ namespace MaxTool
             Globals.glForm1.dgvButton.Columns[5].Width = 50;
             Globals.glForm1.dgvButton.Columns[6].Width = 50;
 
-            // Aantal rijen
-            for (int i = 0; i < 19; ++i) 
+            // Aantal rijen: 20 buttons, no new-row line (a rebuilt grid need not get one back)
+            dgv.AllowUserToAddRows = false;
+            for (int i = 0; i < 20; ++i) 
                 dgv.Rows.Add();
 
             // Tekst knoppen Editeren en Wissen
             for (int i = 0; i < 20; i++)
             {
-                // Every row from 0 to 19 gets the button captions, including the last, new-row
-                // line.
+                // Every row from 0 to 19 gets the button captions.
                 if (Form1.SettingsVars[0].Taal == 1)
                     Globals.glForm1.dgvButton.Rows[i].Cells[5].Value = "Editeren";
                 if (Form1.SettingsVars[0].Taal == 2)

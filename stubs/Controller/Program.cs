@@ -63,7 +63,7 @@ namespace ControllerStandIn
         static readonly Table[] Tables =
         {
             new Table("A0", "a0", 0xA0, 0x0000, 36, false, 18, 2),              // Config.cs: 18 addresses, then 18 types
-            new Table(null, "z0", 0xA0, 0x0000, 36, false, 18, 2),              // Config.cs: module scan, answered like a0
+            new Table(null, "z0", 0xA0, 0x0000, 36, false, 18, 2),              // Config.cs: module scan, answered like a0 unless a bus is typed
             new Table("K1", "k1", 0xA0, 0x0024, 2, false, 2, 1),                // Com/Diagnose.cs: clock correction
             new Table("D0", "d0", 0xA0, 0x0100, 41 * 8, false, 8, 41),          // Drukknoppen.2.cs: push buttons
             new Table("N0", "n0", 0xA0, 0x0800, 100 * 16, false, 16, 100),      // Com/BenamingSferen.cs: scene names
@@ -96,11 +96,12 @@ namespace ControllerStandIn
         static int ldr = -1, ldrMax, ldrMin;                                // last LDR reading (-1 = none yet)
         static readonly byte[] LdrLog = new byte[48];                       // l4: the last 48 readings, oldest first
         static readonly List<byte[]> Wire = new List<byte[]>();             // x0: devices on the 1-wire bus, [id x 8, channel]
+        static readonly int[] Bus = { -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1 }; // z0: type of module A..R on the bus, -1 = none
         static readonly List<KeyValuePair<string, Conn>> Scans = new List<KeyValuePair<string, Conn>>(); // open d1/d3/l1/d5 scans
         static readonly List<int> ConvOf = new List<int>(), ConvTo = new List<int>();
 
         const string HelpLine = "commands: button N | module L N | ldr V | key HEX16 | wire HEX16 [CH] | wire clear | " +
-                                "temp L N T|- | sensor R T|- | setpoint R T|- | help | quit";
+                                "temp L N T|- | sensor R T|- | setpoint R T|- | bus L T | bus clear | help | quit";
 
         static int Main(string[] args)
         {
@@ -179,6 +180,7 @@ namespace ControllerStandIn
         static bool Handle(Conn c, string code, byte ctrl, byte hi, byte lo, byte n)
         {
             int addr = hi << 8 | lo;
+            if (code == "z0" && BusScan(c)) return true;
             foreach (Table t in Tables)
             {
                 if (code == t.Write) return WriteRecord(c, t, ctrl, addr, n);
@@ -324,6 +326,25 @@ namespace ControllerStandIn
         done:
             Log(c, code + " read: " + records + " record(s) from " + ctrl.ToString("X2") + ":" + addr.ToString("X4") +
                 " in " + frames + " frame(s)");
+        }
+
+        /// <summary>
+        /// z0 with modules typed on the bus: the 18 addresses of the modules found, in letter order,
+        /// then their 18 types; empty slots are '*' with type 42, as the program marks them. False
+        /// when no module was typed, and z0 then answers like a0 with the stored configuration.
+        /// </summary>
+        static bool BusScan(Conn c)
+        {
+            byte[] adr = Filled(18, 42), typ = Filled(18, 42);
+            int n = 0;
+            lock (Gate)
+                for (int m = 0; m < 18; m++)
+                    if (Bus[m] >= 0) { adr[n] = (byte)('A' + m); typ[n++] = (byte)Bus[m]; }
+            if (n == 0) return false;
+            SendFrame(c, adr);
+            SendFrame(c, typ);
+            Log(c, "z0 bus scan: " + n + " module(s) reported");
+            return true;
         }
 
         static void Erase(Conn c, string code)
@@ -591,6 +612,17 @@ namespace ControllerStandIn
                         lock (Gate) Wire.Add(r);
                         Log("1-wire list: added " + Hex(r));
                         break;
+                    case "bus":
+                        if (w[1].ToLowerInvariant() == "clear")
+                        {
+                            lock (Gate) for (int m = 0; m < 18; m++) Bus[m] = -1;
+                            Log("bus cleared");
+                            break;
+                        }
+                        int bm = Letter(w[1]), bt = Num(w[2], 0, 255);
+                        lock (Gate) Bus[bm] = bt;
+                        Log("bus: module " + (char)('A' + bm) + " of type " + bt);
+                        break;
                     case "temp":
                     {
                         int m = Letter(w[1]), o = Num(w[2], 1, 12);
@@ -642,6 +674,8 @@ namespace ControllerStandIn
                             "                   (C1 to that output makes t1 answer its action instead, until C1 with action 99)\n" +
                             "  sensor R T       t3 actual temperature of room R (1..24), e.g. 21.5 or -3; '-' = none\n" +
                             "  setpoint R T     t3 setpoint of room R, 5.0 .. 30.3; '-' = none\n" +
+                            "  bus L T          module L (A..R) of type T (0 relay, 1 dimmer, 2 temperature, ...) is on the bus;\n" +
+                            "                   z0 reports the modules on the bus ('bus clear' empties it; empty: z0 answers like a0)\n" +
                             "  quit             stop the stand-in");
                         break;
                     case "quit":
