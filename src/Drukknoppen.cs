@@ -99,7 +99,8 @@ namespace MaxTool
             // itself.
             dgv.Top = 53;
 
-            // Kolommen toevoegen
+            // Kolommen toevoegen (rows first: Mono's Columns.Clear drops the rows after the columns and then fails on a pressed button cell)
+            dgv.Rows.Clear();
             Globals.glForm1.dgvButton.Columns.Clear();
             // Columns 0 to 4 are text: number, name, group, description and action. Columns 5 and
             // 6, added further on, are the edit and clear buttons. CellClick reacts to index 5.

@@ -17,6 +17,8 @@ namespace MaxTool
         private void MakedgvConfigModulesGo()
         {
             var dgvConfigModules = this.dgvConfigModules;
+            // Rows first: Mono's Columns.Clear drops the rows after the columns and then fails on a pressed "config" cell.
+            dgvConfigModules.Rows.Clear();
             dgvConfigModules.Columns.Clear();
             dgvConfigModules.Columns.Add(new DataGridViewTextBoxColumn());
             dgvConfigModules.Columns.Add(new DataGridViewTextBoxColumn());

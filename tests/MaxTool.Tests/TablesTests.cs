@@ -12,7 +12,6 @@ namespace MaxTool.Tests
     /// </summary>
     public class TablesTests
     {
-
         /// <summary>Types into a text cell, or picks a combo cell's item, and leaves the cell.</summary>
         static void Edit(DataGridView g, int row, int col, object value)
         {
@@ -24,12 +23,19 @@ namespace MaxTool.Tests
             g.EndEdit();
         }
 
-        /// <summary>Clicks a cell of a grid whose CellClick handler reads CurrentCell.</summary>
+        /// <summary>Clicks a cell of a grid whose CellClick handler reads CurrentCell. The button is released on the
+        /// grid unless the click opened a dialog, which then takes the release.</summary>
         static void ClickCell(object owner, DataGridView g, int row, int col)
         {
+            int modals = dialogs + Dialogs.Messages.Count;
+            var mouse = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+            Ui.Call(g, "OnCellMouseDown", new DataGridViewCellMouseEventArgs(col, row, 5, 5, mouse));
             g.CurrentCell = g[col, row];
             Ui.Call(owner, g.Name + "_CellClick", g, new DataGridViewCellEventArgs(col, row));
+            if (dialogs + Dialogs.Messages.Count == modals) Ui.Call(g, "OnCellMouseUp", new DataGridViewCellMouseEventArgs(col, row, 5, 5, mouse));
         }
+
+        static int dialogs;
 
         /// <summary>Runs the body in the modal dialog of the given type once it is shown (after its handler returns, so
         /// the dialog's own message boxes are answered too); a failing body closes the dialog and lands in Errors.</summary>
@@ -37,6 +43,7 @@ namespace MaxTool.Tests
         {
             Dialogs.Handlers[type] = f => f.BeginInvoke(new Action(() =>
             {
+                dialogs++;
                 try { body(f); }
                 catch (Exception e) { app.Errors.Add(e); f.Close(); }
             }));
@@ -224,6 +231,9 @@ namespace MaxTool.Tests
                         Ui.Click(app.Form, "WriteButtonTSButton");
                         Assert.True(app.WaitIdle(40000));
                         Assert.True(s.Saw("M0 module B: 120 byte(s) stored"));
+                        ClickCell(app.Form, g, 1, 6);   // "Wissen" on button 2, not confirmed
+                        Assert.Equal("Functie wissen ?", Dialogs.Messages.Last());
+                        Assert.Equal(65, Form1.ModGegevens[1, 3]);
 
                         Ui.Click(app.Form, "mnuNew");
                         app.Explore(0, 0);
