@@ -100,7 +100,6 @@ namespace MaxTool.Tests
         public static void Cleanup(string path)
         {
             try { Directory.Delete(path, true); } catch (IOException) { }
-            foreach (var f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileName(path) + "\\*")) File.Delete(f);
         }
     }
 
