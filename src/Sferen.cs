@@ -436,15 +436,14 @@ namespace MaxTool
         }
 
         /// <summary>
-        /// Refreshes only the displayed names. Unlike ListSferen2Fill, it drops the "n" prefix.
-        /// After this call, SfeerVullen and MakePrintList can no longer find these rows by the "n -
-        /// name" text.
+        /// Refreshes only the displayed names, in the same "n - name" form as ListSferen2Fill, so
+        /// that SfeerVullen still finds these rows by their text.
         /// </summary>
         public void ListSferen2FillNamen()
         {
             for (int i = 0; i < 100; i++)
             {
-                Globals.glForm1.dbiListSferen2.Items[0].Nodes[i].SetCellText(0," - " + Form1.DescriptionSferenVars[i].Name);
+                Globals.glForm1.dbiListSferen2.Items[0].Nodes[i].SetCellText(0, (i + 1).ToString() + " - " + Form1.DescriptionSferenVars[i].Name);
             }
         }
 
