@@ -97,7 +97,7 @@ namespace MaxTool
                     //Einde gegevens niet ingevuld. Opslag wordt afgebroken ********************************
                 }
                 //Controle correct invullen "Einde actie" *****************************************************
-                else if (!((cmbGroep2.SelectedIndex != -1) & ((cmbGroep2.Text != "-") | (cmbOmschr2.SelectedIndex != -1)) & ((cmbGroep2.Text != "-") | (cmbActie2.SelectedIndex != -1)) 
+                else if (!((cmbGroep2.SelectedIndex != -1) & ((cmbGroep2.Text == "-") | (cmbOmschr2.SelectedIndex != -1)) & ((cmbGroep2.Text == "-") | (cmbActie2.SelectedIndex != -1)) 
                     & ((!chbLdr2.Checked || (cmbLdr2.SelectedIndex != -1)))))
                 {
                     if (SettingsVars[0].Taal == 1)
