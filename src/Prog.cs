@@ -1513,8 +1513,6 @@ namespace MaxTool
 
         private void ShiftProgVars(int regel)
         {
-            // Actie_P is not copied here, so a moved entry keeps the end action of the slot it
-            // replaces.
             Form1.ProgVars[regel - 1].Nr = Form1.ProgVars[regel].Nr;
             Form1.ProgVars[regel - 1].Adres_S = Form1.ProgVars[regel].Adres_S;
             Form1.ProgVars[regel - 1].Uitgang_S = Form1.ProgVars[regel].Uitgang_S;
@@ -1529,6 +1527,7 @@ namespace MaxTool
             Form1.ProgVars[regel - 1].Year = Form1.ProgVars[regel].Year;
             Form1.ProgVars[regel - 1].Adres_P = Form1.ProgVars[regel].Adres_P;
             Form1.ProgVars[regel - 1].Uitgang_P = Form1.ProgVars[regel].Uitgang_P;
+            Form1.ProgVars[regel - 1].Actie_P = Form1.ProgVars[regel].Actie_P;
             Form1.ProgVars[regel - 1].H_P = Form1.ProgVars[regel].H_P;
             Form1.ProgVars[regel - 1].M_P = Form1.ProgVars[regel].M_P;
             Form1.ProgVars[regel - 1].Lm_P = Form1.ProgVars[regel].Lm_P;
