@@ -315,6 +315,8 @@ namespace MaxTool
             dgvOmschrijving.Columns[1].Resizable = DataGridViewTriState.False;
 
             dgvOmschrijving.Columns[0].ReadOnly = true;          
+            // Mono marks a column bound to a plain List as read-only; the names must stay editable.
+            dgvOmschrijving.Columns[1].ReadOnly = false;
             // A fixed row count keeps row i mapped to entry i, and leaves no empty new row for
             // BtnClose's loop to visit.
             dgvOmschrijving.AllowUserToAddRows = false;
