@@ -17,6 +17,9 @@ namespace MaxTool
         private void MakedgvConfigModulesGo()
         {
             var dgvConfigModules = this.dgvConfigModules;
+            // The current cell is left before its column goes; Mono throws when a clicked button
+            // cell is left after Columns.Clear has removed it (File > New after a "config" click).
+            dgvConfigModules.CurrentCell = null;
             dgvConfigModules.Columns.Clear();
             dgvConfigModules.Columns.Add(new DataGridViewTextBoxColumn());
             dgvConfigModules.Columns.Add(new DataGridViewTextBoxColumn());
