@@ -114,6 +114,7 @@ namespace MaxTool.Tests
 
         static void Look()
         {
+            seen.RemoveWhere(f => !f.Visible);   // a form the program shows again (a cached dialog) is answered again
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (!f.Visible || !f.Modal || seen.Contains(f)) continue;
