@@ -114,11 +114,11 @@ namespace MaxTool.Tests
 
         static void Look()
         {
+            seen.RemoveWhere(f => !f.Visible);   // a form the program shows again (a cached dialog) is answered again
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (!f.Visible || !f.Modal || seen.Contains(f)) continue;
                 seen.Add(f);
-                f.FormClosed += (s, e) => seen.Remove(f);   // a dialog the program keeps and shows again is handled again
                 if (f.GetType().Name == "MessageBoxForm")
                 {
                     var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
