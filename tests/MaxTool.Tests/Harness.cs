@@ -119,6 +119,7 @@ namespace MaxTool.Tests
             {
                 if (!f.Visible || !f.Modal || seen.Contains(f)) continue;
                 seen.Add(f);
+                f.FormClosed += (s, e) => seen.Remove(f);   // a dialog the program keeps and shows again is handled again
                 if (f.GetType().Name == "MessageBoxForm")
                 {
                     var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
