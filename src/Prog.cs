@@ -538,9 +538,8 @@ namespace MaxTool
             ComboDagVullen();
             if (Form1.ProgVars[Convert.ToInt16(Node2Edit.Tag)].Day != 0)
             {
-                // The date cell text is parsed back; this relies on the current culture reading
-                // the "dd-MM-yy" format.
-                dtpDatum.Value = Convert.ToDateTime(Node2Edit.GetCellText(5));
+                // The date cell text is parsed back in the "dd-MM-yy" form VulDatum writes.
+                dtpDatum.Value = DateTime.ParseExact(Node2Edit.GetCellText(5), "dd-MM-yy", System.Globalization.CultureInfo.InvariantCulture);
                 rbDate.Checked = true;
                 cmbDag.Text = "";
             }

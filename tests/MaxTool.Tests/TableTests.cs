@@ -112,7 +112,7 @@ namespace MaxTool.Tests
                         Pick(f, "cmbProgGroep", "2 - Nacht");
                         Pick(f, "cmbGroep1", "Dimmers 1"); Pick(f, "cmbOmschr1", "Living dim"); Pick(f, "cmbActie1", "Dim 50%");
                         Ui.Get<CheckBox>(f, "chbLdr1").Checked = true; Ui.Get<RadioButton>(f, "rbLdr1min").Checked = true; Pick(f, "cmbLdr1", "20%");
-                        Ui.Get<DateTimePicker>(f, "dtpDatum").Value = new DateTime(2026, 12, 24); Ui.Get<RadioButton>(f, "rbDate").Checked = true;
+                        Ui.Get<DateTimePicker>(f, "dtpDatum").Value = new DateTime(2026, 3, 5); Ui.Get<RadioButton>(f, "rbDate").Checked = true;
                         Ui.Click(f, "SaveProgTSButton");
 
                         Ui.Click(f, "NewProgTSButton");
@@ -122,6 +122,8 @@ namespace MaxTool.Tests
                         Pick(f, "cmbDag", "Elke dag"); Ui.Get<RadioButton>(f, "rbDag").Checked = true;
                         Ui.Click(f, "SaveProgTSButton");
                         Assert.Equal(new[] { "Hal", "Living" }, Each(list.Items[0].Nodes).Select(n => n.GetCellText(1)));
+                        DoubleClick(list, list.Items[1].Nodes[0]);                              // a dated one opens on its date
+                        Assert.Equal(new DateTime(2026, 3, 5), Ui.Get<DateTimePicker>(f, "dtpDatum").Value.Date);
 
                         DoubleClick(list, list.Items[0].Nodes[1]);                              // edit: start at 06:45
                         Time(f, "dtpUur1", 6, 45);
@@ -135,7 +137,7 @@ namespace MaxTool.Tests
                         Ui.Click(f, "WriteProgBenaming"); Assert.True(app.WaitIdle());
                         var stored = new[]
                         {
-                            "1 66 0 50 25 0 20 0 0 24 12 26 255 0 0 25 0 0 0 0 1",
+                            "1 66 0 50 25 0 20 0 0 5 3 26 255 0 0 25 0 0 0 0 1",
                             "0 67 0 21 6 45 0 0 0 0 0 0 67 0 99 22 0 0 0 0 1",
                         };
                         var frames = Peek(standin.Port, "p0", 0xA0, 0x60, 0x00, 3, 32);
