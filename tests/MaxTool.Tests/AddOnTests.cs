@@ -71,17 +71,6 @@ namespace MaxTool.Tests
             return app;
         }
 
-        /// <summary>Clicks the explorer bar item of the given list with this text.</summary>
-        public static void Explore(App app, int list, string text)
-        {
-            var bar = Ui.Get<Dbi.WinControl.ExplorerBar.dbiExplorerBar>(app.Form, "dbiExplorerBar");
-            int item = -1;
-            for (int i = 0; Ui.Has(() => bar.Lists[list].Items[i]); i++)
-                if (bar.Lists[list].Items[i].Text == text) item = i;
-            Assert.True(item >= 0, text + " is not in explorer list " + list);
-            app.Explore(list, item);
-        }
-
         public static void Pick(ListControl list, string text)
         {
             var items = (list is ListBox ? ((ListBox)list).Items : (System.Collections.IList)((ComboBox)list).Items).Cast<object>().Select(x => x.ToString()).ToList();
@@ -106,15 +95,6 @@ namespace MaxTool.Tests
     public class DallasTests
     {
         static DataGridView Grid(object dk) { return Ui.Get<DataGridView>(dk, "dgvOverzicht"); }
-
-        static void Edit(DataGridView g, int row, string name)
-        {
-            g.CurrentCell = g[1, row];
-            g.BeginEdit(true);
-            g.EditingControl.Text = name;
-            g.EndEdit();
-            Application.DoEvents();
-        }
 
         static void Action(object dk, int row, string groep, string naam, string actie)
         {
@@ -176,9 +156,9 @@ namespace MaxTool.Tests
                         Ui.Click(dk, "tsBtnScanStop");
                         Assert.True(app.WaitIdle(10000));
 
-                        Edit(g, 0, "Voordeur");
-                        Edit(g, 1, "Garage");
-                        Edit(g, 2, "Achterdeur");
+                        Ui.Enter(g, 1, 0, "Voordeur");
+                        Ui.Enter(g, 1, 1, "Garage");
+                        Ui.Enter(g, 1, 2, "Achterdeur");
                         Action(dk, 0, "Groep 3", "Lamp keuken", "Toggle");
                         Action(dk, 2, "Groep 6", "Spots", "Dim 50%");
                         Ui.Click(dk, "ts2deFunctie");
@@ -194,7 +174,7 @@ namespace MaxTool.Tests
                         Assert.True(app.WaitIdle());
                         Assert.True(standIn.Saw("D4 write: 3 record(s)"));
 
-                        Edit(g, 0, "Anders");
+                        Ui.Enter(g, 1, 0, "Anders");
                         Ui.Click(dk, "ReadMax");
                         Assert.True(app.WaitIdle());
                         Assert.Equal("Voordeur", ((string)g[1, 0].Value).TrimEnd());   // read back padded to 16
@@ -232,7 +212,7 @@ namespace MaxTool.Tests
                 {
                     using (var app = Project.Start(standIn, path))
                     {
-                        Project.Explore(app, 1, "Detectoren");
+                        app.Explore(1, "Detectoren");
                         var au = Ui.Get<Alarmmodule.AlarmUser>(app.Form, "AlarmUser");
                         Ui.Get<Dbi.WinControl.Tabs.dbiTabs>(au, "dbiTabs").SelectedIndex = 2;
                         var ruimte = Ui.Get<ComboBox>(au, "cmbRuimte");
@@ -307,7 +287,7 @@ namespace MaxTool.Tests
                 {
                     using (var app = Project.Start(standIn, path))
                     {
-                        Project.Explore(app, 1, "Simulatie");
+                        app.Explore(1, "Simulatie");
                         var su = Ui.Get<SimuUser>(app.Form, "SimuUser");
                         Assert.Contains(Dialogs.Messages, m => m.StartsWith("Gegevens zijn nog niet ingelezen"));
                         Ui.Click(su, "ReadMax");
@@ -371,7 +351,7 @@ namespace MaxTool.Tests
                 {
                     using (var app = Project.Start(standIn, path))
                     {
-                        Project.Explore(app, 1, "I.R.");
+                        app.Explore(1, "I.R.");
                         var ir = Ui.Get<IRmodule.IrUser>(app.Form, "IrUser");
                         var g = Ui.Get<DataGridView>(ir, "dgvOverzicht");
                         var ruimte = Ui.Get<ComboBox>(ir, "cmbRuimte");
@@ -414,16 +394,6 @@ namespace MaxTool.Tests
 
     public class ArtSoundTests
     {
-        static void Edit(DataGridView g, int col, int row, string value)
-        {
-            g.CurrentCell = g[col, row];
-            g.BeginEdit(true);
-            var cb = g.EditingControl as ComboBox;
-            if (cb != null) cb.SelectedItem = value; else g.EditingControl.Text = value;
-            g.EndEdit();
-            Application.DoEvents();
-        }
-
         [Fact]
         public void RoomsAndPresetsAreNamedSavedAndZonesAreSwitched()
         {
@@ -433,22 +403,22 @@ namespace MaxTool.Tests
                 {
                     using (var app = Project.Start(standIn, path))
                     {
-                        Project.Explore(app, 0, "Configuratie");
+                        app.Explore(0, "Configuratie");
                         Ui.Click(app.Form, "btnArtSoundConfig");
                         var config = Ui.Get<ArtSound.ArtConfig>(app.Form, "ArtConfig");
                         var rooms = Ui.Get<DataGridView>(config, "dgvRuimte");
                         var presets = Ui.Get<DataGridView>(config, "dgvPreset");
-                        Edit(presets, 1, 0, "Radio 1");
-                        Edit(presets, 1, 1, "CD");
+                        Ui.Enter(presets, 1, 0, "Radio 1");
+                        Ui.Enter(presets, 1, 1, "CD");
                         Ui.Click(config, "btnExit");
                         Ui.Click(app.Form, "btnArtSoundConfig");    // the source list now names the presets
                         config = Ui.Get<ArtSound.ArtConfig>(app.Form, "ArtConfig");
                         rooms = Ui.Get<DataGridView>(config, "dgvRuimte");
-                        Edit(rooms, 1, 0, "Keuken");
-                        Edit(rooms, 2, 0, "35");
-                        Edit(rooms, 3, 0, "2 - CD");
-                        Edit(rooms, 1, 1, "Living");
-                        Edit(rooms, 1, 2, " ");                     // a blank name is stored as "-"
+                        Ui.Enter(rooms, 1, 0, "Keuken");
+                        Ui.Enter(rooms, 2, 0, "35");
+                        Ui.Enter(rooms, 3, 0, "2 - CD");
+                        Ui.Enter(rooms, 1, 1, "Living");
+                        Ui.Enter(rooms, 1, 2, " ");                     // a blank name is stored as "-"
                         Assert.Equal("-", rooms[1, 2].Value);
                         Ui.Click(config, "btnExit");
                         Assert.True(config.IsDisposed);
@@ -457,7 +427,7 @@ namespace MaxTool.Tests
                         Assert.Equal(new[] { "Keuken", "Living", "-", "-", "Radio 1", "CD" }, names.Take(6));
                         Assert.Equal(new[] { "35", "2" }, names.Skip(11).Take(2));
 
-                        Project.Explore(app, 3, "Audio");
+                        app.Explore(3, "Audio");
                         var audio = Ui.Get<ArtSound.ArtUser>(app.Form, "ArtUser");
                         var on = Ui.Get<Button[]>(audio, "BtnOn");
                         var vol = Ui.Get<ListBox[]>(audio, "LbVol");
@@ -546,7 +516,7 @@ namespace MaxTool.Tests
                         Assert.Equal(1, Form1.EditVars[24].Max);
                         Assert.True(Ui.Get<DataGridView>(dk, "dgvOverzicht").Enabled);
 
-                        Project.Explore(app, 1, "Detectoren");
+                        app.Explore(1, "Detectoren");
                         var au = Ui.Get<Alarmmodule.AlarmUser>(app.Form, "AlarmUser");
                         Project.Pick(Ui.Get<ComboBox>(au, "cmbRuimte"), "Detector hal");
                         Ui.Click(au, "ReadMax");

@@ -80,6 +80,18 @@ namespace MaxTool.Tests
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
+        /// <summary>Types into a text cell, or picks a combo cell's item, and leaves the cell.</summary>
+        public static void Enter(DataGridView g, int col, int row, object value)
+        {
+            // Mono puts the current cell on the first one when the move gives the grid the focus.
+            for (int i = 0; i < 2 && g.CurrentCell != g[col, row]; i++) g.CurrentCell = g[col, row];
+            if (!g.IsCurrentCellInEditMode) g.BeginEdit(true);
+            var cb = g.EditingControl as ComboBox;
+            if (cb != null) cb.SelectedItem = value; else g.EditingControl.Text = (string)value;
+            g.EndEdit();
+            Application.DoEvents();
+        }
+
         public static void Click(object owner, string field)
         {
             var c = Get<object>(owner, field);
@@ -184,6 +196,17 @@ namespace MaxTool.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Clicks the item of the given explorer-bar list that shows this text.</summary>
+        public void Explore(int list, string text)
+        {
+            var bar = Ui.Get<Dbi.WinControl.ExplorerBar.dbiExplorerBar>(Form, "dbiExplorerBar");
+            int item = -1;
+            for (int i = 0; Ui.Has(() => bar.Lists[list].Items[i]); i++)
+                if (bar.Lists[list].Items[i].Text == text) item = i;
+            if (item < 0) throw new Exception(text + " is not in explorer list " + list);
+            Explore(list, item);
+        }
+
         /// <summary>Waits until the running job has cleared the busy code.</summary>
         public bool WaitIdle(int timeoutMs = 60000) { return Ui.PumpUntil(() => Form1.code == "", timeoutMs); }
 
@@ -204,12 +227,19 @@ namespace MaxTool.Tests
         public readonly int Port;
         public readonly List<string> Lines = new List<string>();
 
-        public StandIn()
+        /// <summary>A port on 127.0.0.1 where nothing listens.</summary>
+        public static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
-            Port = ((IPEndPoint)l.LocalEndpoint).Port;
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
+            return port;
+        }
+
+        public StandIn()
+        {
+            Port = FreePort();
             var exe = Path.Combine(App.Bin, "ControllerStandIn.exe");
             process = new Process
             {

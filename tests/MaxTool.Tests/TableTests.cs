@@ -166,7 +166,7 @@ namespace MaxTool.Tests
                     using (var app = proj.Open(standin.Port))
                     {
                         var f = app.Form;
-                        app.Explore(1, Extra(app, "Tempsferen"));
+                        app.Explore(1, "Tempsferen");
                         var list = Ui.Get<dbiList>(f, "dbiListTempsferen");
                         Names(f, "EditTempsfeerBenaming", "Winter", "Zomer");
                         TempScene(f, "1 - Winter", "Living", "Set 19°C", null);
@@ -219,7 +219,7 @@ namespace MaxTool.Tests
                         app.Explore(0, 0);
                         Ui.Click(f, "WriteConfigTSButton"); Assert.True(app.WaitIdle());
                         Module(app, 2, "WriteOutputTSOutputs");
-                        app.Explore(1, Extra(app, "Temperatuur"));
+                        app.Explore(1, "Temperatuur");
                         var room = Ui.Get<ComboBox>(f, "cmbTempRuimte");
                         Assert.Equal(new[] { "Living", "Slaapkamer", "Badkamer" }, room.Items.Cast<string>());
                         room.SelectedIndex = 0;
@@ -258,7 +258,7 @@ namespace MaxTool.Tests
                         app.Explore(0, 0);
                         Ui.Click(f, "ReadConfigTSButton"); Assert.True(app.WaitIdle());
                         Module(app, 2, "ReadOutputTSOutputs");
-                        app.Explore(1, Extra(app, "Temperatuur"));
+                        app.Explore(1, "Temperatuur");
                         room.SelectedIndex = 0;
                         Ui.Click(f, "ReadTempTSButton"); Assert.True(app.WaitIdle());
                         Assert.Equal(written, Enumerable.Range(0, 1008).Select(i => Form1.ModGegevens[2, i]));
@@ -308,10 +308,7 @@ namespace MaxTool.Tests
         [Fact]
         public void TableWritesWithoutAControllerReportItAndEnd()
         {
-            var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            port.Start();
-            int free = ((System.Net.IPEndPoint)port.LocalEndpoint).Port;
-            port.Stop();
+            int free = StandIn.FreePort();
             using (var proj = new Project())
                 Ui.Run(() =>
                 {
@@ -453,14 +450,6 @@ namespace MaxTool.Tests
             Pick(f, "cmbGroep", "Verwarming 1"); Pick(f, "cmbOmschr", room); Pick(f, "cmbActie", action);
             if (minutes != null) Pick(f, "cmbMinuten", minutes);
             Ui.Click(f, "SaveTempsfeerTSButton");
-        }
-
-        static int Extra(App app, string text)
-        {
-            var bar = Ui.Get<Dbi.WinControl.ExplorerBar.dbiExplorerBar>(app.Form, "dbiExplorerBar");
-            int i = 0;
-            while (bar.Lists[1].Items[i].Text != text) i++;
-            return i;
         }
 
         /// <summary>

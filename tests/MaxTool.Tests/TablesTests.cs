@@ -12,17 +12,6 @@ namespace MaxTool.Tests
     /// </summary>
     public class TablesTests
     {
-        /// <summary>Types into a text cell, or picks a combo cell's item, and leaves the cell.</summary>
-        static void Edit(DataGridView g, int row, int col, object value)
-        {
-            // Mono puts the current cell on the first one when the move gives the grid the focus.
-            for (int i = 0; i < 2 && g.CurrentCell != g[col, row]; i++) g.CurrentCell = g[col, row];
-            if (!g.IsCurrentCellInEditMode) g.BeginEdit(true);
-            var cb = g.EditingControl as ComboBox;
-            if (cb != null) cb.SelectedItem = value; else g.EditingControl.Text = (string)value;
-            g.EndEdit();
-        }
-
         /// <summary>Clicks a cell of a grid whose CellClick handler reads CurrentCell. The button is released on the
         /// grid unless the click opened a dialog, which then takes the release.</summary>
         static void ClickCell(object owner, DataGridView g, int row, int col)
@@ -79,9 +68,9 @@ namespace MaxTool.Tests
                             var g = Ui.Get<DataGridView>(f, "dgvConfigModule");
                             if (shown.Count == 1)
                             {
-                                Edit(g, 0, 1, "Hal");
-                                Edit(g, 1, 1, "Eettafel");
-                                Edit(g, 1, 2, "Groep 2");
+                                Ui.Enter(g, 1, 0, "Hal");
+                                Ui.Enter(g, 1, 1, "Eettafel");
+                                Ui.Enter(g, 2, 1, "Groep 2");
                                 Ui.Click(f, "WriteOutputTSOutputs");
                                 Ui.PumpUntil(() => Form1.code == "", 10000);
                                 ClickCell(f, g, 1, 4);
@@ -138,11 +127,11 @@ namespace MaxTool.Tests
                             titles.Add(f.Text + ":" + g[0, 0].Value + ":" + g[1, 0].Value);
                             if (f.Text == "Relais groepen")
                             {
-                                Edit(g, 0, 1, "Verlichting");
-                                Edit(g, 1, 1, "Stopcontacten");
-                                Edit(g, 2, 1, "");   // a blank name is kept as "-"
+                                Ui.Enter(g, 1, 0, "Verlichting");
+                                Ui.Enter(g, 1, 1, "Stopcontacten");
+                                Ui.Enter(g, 1, 2, "");   // a blank name is kept as "-"
                             }
-                            if (f.Text == "Dimmer groepen") Edit(g, 0, 1, "Dimmers hal");
+                            if (f.Text == "Dimmer groepen") Ui.Enter(g, 1, 0, "Dimmers hal");
                             Ui.Click(f, "btnClose");
                         });
                         foreach (var b in new[] { "TypeRelais", "TypeDimmer", "TypeTemp", "TypeRelaisDC", "TypeAlarm",
@@ -265,10 +254,7 @@ namespace MaxTool.Tests
         [Fact]
         public void GroupNamesSentToAControllerThatIsOffAreReportedAndStayToBeSent()
         {
-            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
+            int port = StandIn.FreePort();
             Ui.Run(() =>
             {
                 using (var app = App.Start(port))
@@ -278,7 +264,7 @@ namespace MaxTool.Tests
                     {
                         var g = Ui.Get<DataGridView>(f, "dgvOmschrijving");
                         Ui.PumpUntil(() => g.Columns.Count == 2);
-                        Edit(g, 0, 1, "Verlichting");
+                        Ui.Enter(g, 1, 0, "Verlichting");
                         Ui.Click(f, "btnClose");
                     });
                     Ui.Click(app.Form, "TypeRelais");

@@ -60,8 +60,8 @@ namespace MaxTool.Tests
                     {
                         var grid = Ui.Get<DataGridView>(f, "dgvOmschrijving");
                         Ui.PumpUntil(() => grid.Columns.Count == 2);
-                        TemperatureTests.Enter(grid, 1, 0, "Comfort");
-                        TemperatureTests.Enter(grid, 1, 1, "Nacht");
+                        Ui.Enter(grid, 1, 0, "Comfort");
+                        Ui.Enter(grid, 1, 1, "Nacht");
                         Ui.Click(f, "btnClose");
                     });
                     Modal.Failure = null;

@@ -12,16 +12,6 @@ namespace MaxTool.Tests
     /// </summary>
     public class TemperatureTests
     {
-        /// <summary>Types a value into a grid cell as a user does and leaves the cell.</summary>
-        internal static void Enter(DataGridView g, int col, int row, object value)
-        {
-            g.CurrentCell = g.Rows[row].Cells[col];
-            g.BeginEdit(true);
-            var combo = g.EditingControl as ComboBox;
-            if (combo != null) combo.SelectedItem = value; else g.EditingControl.Text = (string)value;
-            g.EndEdit();
-        }
-
         /// <summary>Relay module A with two valve outputs in group 0 ("Groep 1").</summary>
         internal static void TwoValves()
         {
@@ -48,11 +38,11 @@ namespace MaxTool.Tests
                     app.Explore(0, 5);
                     var tu = Ui.Get<TempUser>(app.Form, "TempUser");
                     var g = tu.dgvOverzicht;
-                    Enter(g, 1, 0, "Living");
-                    Enter(g, 2, 0, "Groep 1");
-                    Enter(g, 6, 0, "+0.5°C");
-                    Enter(g, 1, 1, "Keuken");
-                    Enter(g, 2, 1, "Groep 2");
+                    Ui.Enter(g, 1, 0, "Living");
+                    Ui.Enter(g, 2, 0, "Groep 1");
+                    Ui.Enter(g, 6, 0, "+0.5°C");
+                    Ui.Enter(g, 1, 1, "Keuken");
+                    Ui.Enter(g, 2, 1, "Groep 2");
 
                     Dialogs.Handlers["frmID"] = f => Modal.Later(f, () =>
                     {
@@ -189,10 +179,7 @@ namespace MaxTool.Tests
         [Fact]
         public void AnIdScanWithoutAControllerReportsItAndLeavesTheProgramFree()
         {
-            var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((System.Net.IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
+            int port = StandIn.FreePort();
             Ui.Run(() =>
             {
                 using (var app = App.Start(port))
@@ -226,7 +213,7 @@ namespace MaxTool.Tests
                     var tu = Ui.Get<TempUser>(app.Form, "TempUser");
                     Dialogs.Handlers["frmID"] = f => Modal.Later(f, () =>
                     {
-                        Enter(Ui.Get<DataGridView>(f, "dgvID"), 2, 0, "ZZ");
+                        Ui.Enter(Ui.Get<DataGridView>(f, "dgvID"), 2, 0, "ZZ");
                         Ui.Click(f, "btnOK");
                     });
                     Ui.Call(tu, "dgvOverzicht_CellClick", tu.dgvOverzicht, new DataGridViewCellEventArgs(3, 0));
@@ -234,9 +221,9 @@ namespace MaxTool.Tests
                     Assert.Equal("ID nummer van Temperatuur niet correct !", Dialogs.Messages[0]);
                     Assert.Equal(255, Form1.TempIDVars[0].ID1);
 
-                    Enter(tu.dgvOverzicht, 1, 2, "Bureau");
+                    Ui.Enter(tu.dgvOverzicht, 1, 2, "Bureau");
                     Assert.Equal("-", Form1.TempOmsVars[2].Name);
-                    Enter(tu.dgvOverzicht, 1, 0, "Living");
+                    Ui.Enter(tu.dgvOverzicht, 1, 0, "Living");
                     Assert.Equal("Living", Form1.TempOmsVars[0].Name);
                 }
             });
