@@ -160,7 +160,7 @@ namespace MaxTool.Tests
                         Ui.Enter(g, 1, 1, "Garage");
                         Ui.Enter(g, 1, 2, "Achterdeur");
                         Action(dk, 0, "Groep 3", "Lamp keuken", "Toggle");
-                        Action(dk, 2, "Groep 6", "Spots", "Dim 50%");
+                        Action(dk, 2, "Dimmer 6", "Spots", "Dim 50%");
                         Ui.Click(dk, "ts2deFunctie");
                         Action(dk, 0, "Groep 3", "Lamp living", "Aan");
 
@@ -235,7 +235,7 @@ namespace MaxTool.Tests
                         Ui.Get<CheckBox>(au, "chbAanUit").Checked = true;
 
                         Project.Pick(ruimte, "Detector garage");
-                        Open(au, "Groep 6", "Spots", "Dim 50%", "Open");
+                        Open(au, "Dimmer 6", "Spots", "Dim 50%", "Open");
                         Ui.Get<CheckBox>(au, "chbConditie").Checked = true;
                         Ui.Get<CheckBox>(au, "chbDirect").Checked = true;
 
@@ -255,7 +255,7 @@ namespace MaxTool.Tests
                         Assert.Equal("P1: 18H-23H  OF 40%", hal.Nodes[0].GetCellText(2));
                         Assert.Equal("Groep 3 / Lamp keuken / Uit", hal.Nodes[1].GetCellText(1));
                         Assert.Equal("Na een vertraging van 5min.", hal.Nodes[1].GetCellText(2));
-                        Assert.Equal("Groep 6 / Spots / Dim 50%", list.Items[1].Nodes[0].GetCellText(1));
+                        Assert.Equal("Dimmer 6 / Spots / Dim 50%", list.Items[1].Nodes[0].GetCellText(1));
                         Assert.Equal(" Geen conditie ", list.Items[1].Nodes[0].GetCellText(2));
                         Assert.Equal("Onmiddelijk", list.Items[1].Nodes[1].GetCellText(2));
                         Assert.Empty(app.Errors);
@@ -295,7 +295,7 @@ namespace MaxTool.Tests
                         Ui.Pump(200);
                         var list = Ui.Get<Dbi.WinControl.List.dbiList>(su, "dbiListOverzicht");
                         Add(su, "Groep 3", "Lamp keuken");
-                        Add(su, "Groep 6", "Spots");
+                        Add(su, "Dimmer 6", "Spots");
                         Add(su, "Groep 3", "Lamp living");
                         Dialogs.MessageAnswer = DialogResult.Yes;
                         Ui.Call(su, "dbiListOverzicht_NodeDoubleClick", list, Project.DoubleClick(list.Items[0]));
@@ -316,7 +316,7 @@ namespace MaxTool.Tests
                         Ui.Click(su, "ReadMax");
                         Assert.True(app.WaitIdle());
                         Ui.Pump(200);
-                        Assert.Equal(new[] { "1;Groep 6;Spots", "2;Groep 3;Lamp living" }, Enumerable.Range(0, list.Items.Count).Select(i => list.Items[i].FullPath));
+                        Assert.Equal(new[] { "1;Dimmer 6;Spots", "2;Groep 3;Lamp living" }, Enumerable.Range(0, list.Items.Count).Select(i => list.Items[i].FullPath));
                         Assert.Equal("30", Ui.Get<ComboBox>(su, "cmbLichtsterkte").Text);
                         Assert.Equal("19", Ui.Get<ComboBox>(su, "cmbP1Start").Text);
                         Assert.Equal("23", Ui.Get<ComboBox>(su, "cmbP1Stop").Text);
@@ -363,7 +363,7 @@ namespace MaxTool.Tests
 
                         Project.Pick(ruimte, "IR salon");
                         Map(ir, 0, "Groep 3", "Lamp keuken", "Toggle");
-                        Map(ir, 10, "Groep 6", "Spots", "Dim 30%");
+                        Map(ir, 10, "Dimmer 6", "Spots", "Dim 30%");
                         Map(ir, 5, "Groep 3", "Lamp living", "Uit");
                         Dialogs.MessageAnswer = DialogResult.Yes;
                         Ui.Call(ir, "dgvOverzicht_CellClick", g, new DataGridViewCellEventArgs(5, 5));
@@ -383,7 +383,7 @@ namespace MaxTool.Tests
                         Assert.Equal("", g[1, 0].Value);
                         Project.Pick(ruimte, "IR salon");
                         Assert.Equal(new[] { "Groep 3", "Lamp keuken", "Toggle" }, Row(g, 0));
-                        Assert.Equal(new[] { "Groep 6", "Spots", "Dim 30%" }, Row(g, 10));
+                        Assert.Equal(new[] { "Dimmer 6", "Spots", "Dim 30%" }, Row(g, 10));
                         Assert.Equal(new[] { "", "", "" }, Row(g, 5));
                         Assert.Empty(app.Errors);
                     }

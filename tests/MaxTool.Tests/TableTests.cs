@@ -100,8 +100,8 @@ namespace MaxTool.Tests
 
                         Ui.Click(f, "NewProgTSButton");
                         Pick(f, "cmbProgGroep", "1 - Ochtend");
-                        Pick(f, "cmbGroep1", "Verlichting 1"); Pick(f, "cmbOmschr1", "Hal"); Pick(f, "cmbActie1", "Aan"); Time(f, "dtpUur1", 7, 30);
-                        Pick(f, "cmbGroep2", "Verlichting 1"); Pick(f, "cmbOmschr2", "Hal"); Pick(f, "cmbActie2", "Uit"); Time(f, "dtpUur2", 7, 0);
+                        Pick(f, "cmbGroep1", "Groep 1"); Pick(f, "cmbOmschr1", "Hal"); Pick(f, "cmbActie1", "Aan"); Time(f, "dtpUur1", 7, 30);
+                        Pick(f, "cmbGroep2", "Groep 1"); Pick(f, "cmbOmschr2", "Hal"); Pick(f, "cmbActie2", "Uit"); Time(f, "dtpUur2", 7, 0);
                         Pick(f, "cmbDag", "Weekdagen"); Ui.Get<RadioButton>(f, "rbDag").Checked = true;
                         Ui.Click(f, "SaveProgTSButton");
                         Assert.Equal("' Einduur ' moet steeds groter zijn dan ' Beginuur ' !", Dialogs.Messages.Last());
@@ -110,15 +110,15 @@ namespace MaxTool.Tests
 
                         Ui.Click(f, "NewProgTSButton");                                         // no end action
                         Pick(f, "cmbProgGroep", "2 - Nacht");
-                        Pick(f, "cmbGroep1", "Dimmers 1"); Pick(f, "cmbOmschr1", "Living dim"); Pick(f, "cmbActie1", "Dim 50%");
+                        Pick(f, "cmbGroep1", "Dimmer 1"); Pick(f, "cmbOmschr1", "Living dim"); Pick(f, "cmbActie1", "Dim 50%");
                         Ui.Get<CheckBox>(f, "chbLdr1").Checked = true; Ui.Get<RadioButton>(f, "rbLdr1min").Checked = true; Pick(f, "cmbLdr1", "20%");
                         Ui.Get<DateTimePicker>(f, "dtpDatum").Value = new DateTime(2026, 3, 5); Ui.Get<RadioButton>(f, "rbDate").Checked = true;
                         Ui.Click(f, "SaveProgTSButton");
 
                         Ui.Click(f, "NewProgTSButton");
                         Pick(f, "cmbProgGroep", "1 - Ochtend");
-                        Pick(f, "cmbGroep1", "Verwarming 1"); Pick(f, "cmbOmschr1", "Living"); Pick(f, "cmbActie1", "Set 21°C"); Time(f, "dtpUur1", 6, 0);
-                        Pick(f, "cmbGroep2", "Verwarming 1"); Pick(f, "cmbOmschr2", "Living"); Pick(f, "cmbActie2", "Basis"); Time(f, "dtpUur2", 22, 0);
+                        Pick(f, "cmbGroep1", "Temperatuur 1"); Pick(f, "cmbOmschr1", "Living"); Pick(f, "cmbActie1", "Set 21°C"); Time(f, "dtpUur1", 6, 0);
+                        Pick(f, "cmbGroep2", "Temperatuur 1"); Pick(f, "cmbOmschr2", "Living"); Pick(f, "cmbActie2", "Basis"); Time(f, "dtpUur2", 22, 0);
                         Pick(f, "cmbDag", "Elke dag"); Ui.Get<RadioButton>(f, "rbDag").Checked = true;
                         Ui.Click(f, "SaveProgTSButton");
                         Assert.Equal(new[] { "Hal", "Living" }, Each(list.Items[0].Nodes).Select(n => n.GetCellText(1)));
@@ -289,8 +289,8 @@ namespace MaxTool.Tests
                         app.Explore(0, 4);
                         Ui.Click(f, "NewProgTSButton");
                         Pick(f, "cmbProgGroep", "1 - -");
-                        Pick(f, "cmbGroep1", "Verlichting 1"); Pick(f, "cmbOmschr1", "Hal"); Pick(f, "cmbActie1", "Aan"); Time(f, "dtpUur1", 7, 30);
-                        Pick(f, "cmbGroep2", "Verlichting 1");
+                        Pick(f, "cmbGroep1", "Groep 1"); Pick(f, "cmbOmschr1", "Hal"); Pick(f, "cmbActie1", "Aan"); Time(f, "dtpUur1", 7, 30);
+                        Pick(f, "cmbGroep2", "Groep 1");
                         Time(f, "dtpUur2", 8, 0);
                         Pick(f, "cmbDag", "Elke dag"); Ui.Get<RadioButton>(f, "rbDag").Checked = true;
                         Ui.Click(f, "SaveProgTSButton");
@@ -345,14 +345,12 @@ namespace MaxTool.Tests
             {
                 Directory.CreateDirectory(dir);
                 var names = new[] { new[] { "Hal", "Keuken", "Terras" }, new[] { "Living dim", "Eetkamer dim", "Bureau dim" }, new[] { "Living", "Slaapkamer", "Badkamer" } };
-                var groups = new[] { "Verlichting", "Dimmers", "Verwarming" };
                 Save("config.xml", Enumerable.Range(0, 18).Select(m => new XElement("module",
                     new XElement("adres", m < 3 ? ((char)('A' + m)).ToString() : "*"), new XElement("type", m < 3 ? m : 42))));
                 Save("modules", Enumerable.Range(0, 216).Select(i => new XElement("output",
                     new XElement("description", i / 12 < 3 && i % 12 < 3 ? names[i / 12][i % 12] : (char)('A' + i / 12) + (i % 12 + 1).ToString()),
                     new XElement("groupe", i / 12 < 3 && i % 12 < 3 ? i / 12 * 20 : 255))), "outputnames.xml");
-                Save("groupes", Enumerable.Range(0, 240).Select(i => new XElement("line",
-                    new XElement("groupe", (i < 60 ? groups[i / 20] : "Groep") + " " + (i % 20 + 1)))), "groupetype.xml");
+                File.Copy(Path.Combine(App.Bin, "groupetype.xml"), Path.Combine(dir, "groupetype.xml"));
                 Save("artsound", new[] { "Zone living", "Zone keuken", "Zone bad", "Zone slaap", "Radio", "Jazz", "Pop", "Klassiek", "Nieuws", "Rock", "Aux" }
                     .Select(n => new XElement("nr", new XElement("name", n))), "artsound.xml");
             }
@@ -447,7 +445,7 @@ namespace MaxTool.Tests
         {
             Ui.Click(f, "NewTempsfeerTSButton");
             Pick(f, "cmbTempsferenGroep", scene);
-            Pick(f, "cmbGroep", "Verwarming 1"); Pick(f, "cmbOmschr", room); Pick(f, "cmbActie", action);
+            Pick(f, "cmbGroep", "Temperatuur 1"); Pick(f, "cmbOmschr", room); Pick(f, "cmbActie", action);
             if (minutes != null) Pick(f, "cmbMinuten", minutes);
             Ui.Click(f, "SaveTempsfeerTSButton");
         }

@@ -70,7 +70,7 @@ namespace MaxTool.Tests
                             {
                                 Ui.Enter(g, 1, 0, "Hal");
                                 Ui.Enter(g, 1, 1, "Eettafel");
-                                Ui.Enter(g, 2, 1, "Groep 2");
+                                Ui.Enter(g, 2, 1, "Dimmer 2");
                                 Ui.Click(f, "WriteOutputTSOutputs");
                                 Ui.PumpUntil(() => Form1.code == "", 10000);
                                 ClickCell(f, g, 1, 4);
@@ -100,7 +100,7 @@ namespace MaxTool.Tests
                         Assert.True(app.WaitIdle(10000));
                         Assert.Equal(new[] { "A0", "C1", "*42" }, Form1.ConfigVars.Take(3).Select(c => c.Adres + "" + c.Type));
                         ClickCell(app.Form, grid, 1, 3);
-                        Assert.Equal("Eettafel       |Groep 2", shown[2]);
+                        Assert.Equal("Eettafel       |Dimmer 2", shown[2]);
                         Assert.Equal("Hal", Form1.UitgangVars[24].Omschrijving.TrimEnd());
                         Assert.Equal(21, Form1.UitgangVars[25].Groep);
                         Assert.Empty(app.Errors);
@@ -137,9 +137,9 @@ namespace MaxTool.Tests
                         foreach (var b in new[] { "TypeRelais", "TypeDimmer", "TypeTemp", "TypeRelaisDC", "TypeAlarm",
                                                   "TypeAudio", "TypeSimulatie", "TypeIR", "TypeAmbiance" })
                             Ui.Click(app.Form, b);
-                        Assert.Equal(new[] { "Relais groepen:1:Groep 1", "Dimmer groepen:1:Groep 1", "Temperatuur groepen:1:Groep 1",
-                                             "Relais DC groepen:1:Groep 1", "Alarm groepen:1:Groep 1", "Audio groepen:1:Groep 1",
-                                             "Simulatie groepen:1:Groep 1", "I.R. groepen:1:Groep 1", "Ambiance groepen:1:Groep 1" }, titles);
+                        Assert.Equal(new[] { "Relais groepen:1:Groep 1", "Dimmer groepen:1:Dimmer 1", "Temperatuur groepen:1:Temperatuur 1",
+                                             "Relais DC groepen:1:Relais DC 1", "Alarm groepen:1:Alarm 1", "Audio groepen:1:Audio 1",
+                                             "Simulatie groepen:1:Simulatie 1", "I.R. groepen:1:I.R. 1", "Ambiance groepen:1:Ambiance 1" }, titles);
                         Assert.Equal("-", Form1.GroepTypeVars[2].Groep);
                         Ui.Click(app.Form, "btnGroepenVersturen");
                         Assert.True(app.WaitIdle(30000));

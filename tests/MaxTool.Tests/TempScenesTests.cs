@@ -39,13 +39,13 @@ namespace MaxTool.Tests
                     app.Explore(0, 6);
                     var ts = Ui.Get<TempSferen>(app.Form, "TempSferen");
 
-                    Scene(ts, 0, "Groep 1", "Living", 160, -1);          // no minutes chosen: refused
+                    Scene(ts, 0, "Temperatuur 1", "Living", 160, -1);         // no minutes chosen: refused
                     Assert.Equal(new[] { "Gegevens niet correct ingevuld !" }, Dialogs.Messages);
                     Assert.Equal(255, Form1.MaxTempsferenVars[0].Nr);
                     ts.cmbMinuten.SelectedIndex = 11;
                     Ui.Click(ts, "tsbApply");                              // 21°C for 60 minutes
-                    Scene(ts, 1, "Groep 2", "Keuken", 251, -1);          // back to base
-                    Scene(ts, 0, "Groep 2", "Keuken", 180, 0);           // 23°C until the next period
+                    Scene(ts, 1, "Temperatuur 2", "Keuken", 251, -1);         // back to base
+                    Scene(ts, 0, "Temperatuur 2", "Keuken", 180, 0);          // 23°C until the next period
 
                     // Double-click the Keuken row of scene 2 and change it to 19,5°C for 30 minutes.
                     var row = ts.dbiListTempsferen.Items[1].Nodes[0];
@@ -90,7 +90,7 @@ namespace MaxTool.Tests
                     var list = ts.dbiListTempsferen.Items;
                     Assert.Equal(2, list.Count);
                     Assert.Equal("1 - Comfort         ", list[0].Text);
-                    Assert.Equal(new[] { "Groep 1", "Living", "Set 21°C", "60" }, Enumerable.Range(0, 4).Select(c => list[0].Nodes[0].GetCellText(c)));
+                    Assert.Equal(new[] { "Temperatuur 1", "Living", "Set 21°C", "60" }, Enumerable.Range(0, 4).Select(c => list[0].Nodes[0].GetCellText(c)));
                     Assert.Equal(new[] { "Keuken", "Set 19,5°C", "30" }, Enumerable.Range(1, 3).Select(c => list[1].Nodes[0].GetCellText(c)));
                     Assert.Empty(app.Errors);
                 }

@@ -39,10 +39,10 @@ namespace MaxTool.Tests
                     var tu = Ui.Get<TempUser>(app.Form, "TempUser");
                     var g = tu.dgvOverzicht;
                     Ui.Enter(g, 1, 0, "Living");
-                    Ui.Enter(g, 2, 0, "Groep 1");
+                    Ui.Enter(g, 2, 0, "Temperatuur 1");
                     Ui.Enter(g, 6, 0, "+0.5°C");
                     Ui.Enter(g, 1, 1, "Keuken");
-                    Ui.Enter(g, 2, 1, "Groep 2");
+                    Ui.Enter(g, 2, 1, "Temperatuur 2");
 
                     Dialogs.Handlers["frmID"] = f => Modal.Later(f, () =>
                     {
@@ -115,7 +115,7 @@ namespace MaxTool.Tests
                     // Monday of room 1 was copied to its Tuesday and to all days of room 2.
                     Assert.Equal(new byte[] { 9, 30, 165 }, new[] { Form1.TempPeriodesVars[1].P2h, Form1.TempPeriodesVars[1].P2m, Form1.TempTempVars[1].T2 });
                     Assert.Equal(new byte[] { 9, 30, 165 }, new[] { Form1.TempPeriodesVars[7 + 1].P2h, Form1.TempPeriodesVars[7 + 1].P2m, Form1.TempTempVars[7 + 1].T2 });
-                    Assert.Equal("Groep 1", g.Rows[0].Cells[2].Value);
+                    Assert.Equal("Temperatuur 1", g.Rows[0].Cells[2].Value);
                     Assert.Empty(app.Errors);
                 }
             });

@@ -50,7 +50,6 @@ namespace MaxTool.Tests
                     Form1.ConfigVars[0].Adres = 'A'; Form1.ConfigVars[0].Type = 0;     // relay module
                     Form1.ConfigVars[1].Adres = 'B'; Form1.ConfigVars[1].Type = 2;     // temperature module
                     Form1.UitgangVars[0].Omschrijving = "Lamp living"; Form1.UitgangVars[0].Groep = 0;
-                    Form1.GroepTypeVars[40].Groep = "Verwarming";
                     Form1.UitgangVars[12].Omschrijving = "Temp living"; Form1.UitgangVars[12].Groep = 40;
                     ctl.Type("temp B 1 19");
 
@@ -64,7 +63,7 @@ namespace MaxTool.Tests
                         Ui.Call(s, "picItemIcoon_Click", null, EventArgs.Empty);
                         Pick(s, 0, "Groep 1", "Lamp living", 2);                        // Toggle
                         Type(s, "tbKnopTekst", "Lamp");
-                        Pick(s, 1, "Verwarming", "Temp living", 16);                   // Set 21°C
+                        Pick(s, 1, "Temperatuur 1", "Temp living", 16);                // Set 21°C
                         Ui.Click(s, "btnCancel");
                     });
                     Dialogs.Handlers["TouchSetupB"] = b => Modal.Later(b, () =>
