@@ -53,8 +53,8 @@ namespace MaxTool.ArtSound
 
             if (Form1.ArtSoundVars[i * 2 + 12].Name == "-") { change = 0; return; }
             b[8] = Convert.ToByte(Form1.ConversieVars[Convert.ToByte(Form1.ArtSoundVars[i * 2 + 12].Name)].To);  
-            // The source list index is the converted value minus 1.
-            LbBron[i].SelectedIndex = Convert.ToInt16(b[8])-1;
+            // The source list index is the source number minus 1.
+            LbBron[i].SelectedIndex = Convert.ToInt16(Form1.ArtSoundVars[i * 2 + 12].Name)-1;
                   
             change = 0;
             // Nine bytes make three zone commands: on (1), volume (32), source (33).
