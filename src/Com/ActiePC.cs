@@ -104,9 +104,10 @@ namespace MaxTool.Com
         // ------------------------------------------------------------------------------
         public void PortOpvragen(string codes)
         {
-            // Set before opening so sp_DataReceived knows which command the reply belongs to. It
+            // Cleared before opening so sp_DataReceived leaves the device's first byte to the probe
+            // read; set after it so the handler knows which command the reply belongs to. It
             // is cleared on every failure so late data is ignored.
-            Form1.code = codes;
+            Form1.code = "";
             try
             {
                 sp.Open();
@@ -132,6 +133,7 @@ namespace MaxTool.Com
                 // Blocks up to ReadTimeout for one byte from the device. The byte is discarded,
                 // and "C1" is sent only after it arrives.
                 int x = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("C1");
             }
             // No response so close serialpoort
@@ -178,7 +180,7 @@ namespace MaxTool.Com
             }
             catch (TimeoutException t)
             {
-                Globals.glForm1.StatusText.Text = "Time-out!";
+                Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "Time-out!"; });
                 MessageBox.Show(t.Message + "\n\n",
                                        "MaxTool",
                                         MessageBoxButtons.OK,
