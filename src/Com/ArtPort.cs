@@ -118,7 +118,7 @@ namespace MaxTool.Com
             }
             catch (TimeoutException ex)
             {
-                Globals.glForm1.StatusText.Text = "Time-out!";
+                Globals.glForm1.BeginInvoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "Time-out!"; });
                 MessageBox.Show(ex.Message + "\n\n", "MaxTool", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 sp.Close();
             }
