@@ -11,6 +11,7 @@ namespace MaxTool.Com
     class BenamingProg : General
 	{
 	    private SerialPort sp;
+	    private int busy;
 
         public BenamingProg(SerialPort poort)
             : base(poort, true)				// RS232Connect
@@ -174,7 +175,7 @@ namespace MaxTool.Com
 
 		public void PortSend(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
 
             try
 				{
@@ -201,6 +202,7 @@ namespace MaxTool.Com
                 // Waits for one byte before writing the command; on timeout the request is
                 // cancelled and the port closed.
                 int message = sp.ReadByte();	// for Test
+                Form1.code = codes;
 				sp.Write("N1");
 				}
 			catch (TimeoutException)
@@ -213,7 +215,7 @@ namespace MaxTool.Com
 
 		public void PortReceive(string codes)
 			{
-            Form1.code = codes;
+            Form1.code = "";
 
             try
 				{
@@ -238,6 +240,7 @@ namespace MaxTool.Com
 			try
 				{
                 int message = sp.ReadByte();	// for Test
+                Form1.code = codes;
 				sp.Write("n1");
 				}
 			catch (TimeoutException)
@@ -250,6 +253,7 @@ namespace MaxTool.Com
 
 		private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
 			{
+			if (System.Threading.Interlocked.Exchange(ref busy, 1) == 1) return;
 			// Longer timeout for the full 100-record transfer.
 			sp.ReadTimeout = 10000;		// 10 Sec.
 			Globals.glForm1.MousePointer("Waitcursor");
@@ -269,7 +273,7 @@ namespace MaxTool.Com
                                 // controller did not take the request.
                                 if (sp.ReadByte() != 110)
                                 {
-                                    Globals.glForm1.StatusText.Text = "No Lock";
+                                    Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                                     sp.Close();
                                     return;
                                 }
@@ -305,7 +309,7 @@ namespace MaxTool.Com
                     {
                         if (sp.ReadByte() != 78)
 						    {
-						    Globals.glForm1.StatusText.Text = "No Lock";
+						    Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
 						    sp.Close();
 						    return;
 						    }
@@ -375,9 +379,13 @@ namespace MaxTool.Com
 				}
 			catch (TimeoutException timeouterror)
 				{
-				Globals.glForm1.StatusText.Text = "Time-out!";
+				Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "Time-out!"; });
                     MessageBox.Show( timeouterror.Message + "\n\n", "MaxTool", MessageBoxButtons.OK,MessageBoxIcon.Error);	
 				sp.Close();
+				}
+			finally
+				{
+				System.Threading.Interlocked.Exchange(ref busy, 0);
 				}
 			}
 
