@@ -15,6 +15,7 @@ namespace MaxTool.Com
     {
 
         SerialPort sp;
+        int busy;
         int message;
         System.Windows.Forms.Timer tim = new System.Windows.Forms.Timer();
 
@@ -195,7 +196,7 @@ namespace MaxTool.Com
 
         public void PortSend(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
 
             try
             {
@@ -221,6 +222,7 @@ namespace MaxTool.Com
             try
             {
                 int tr = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("N0");
             }
             catch (TimeoutException)
@@ -232,7 +234,7 @@ namespace MaxTool.Com
 
         public void PortReceive(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
 
             try
             {
@@ -259,6 +261,7 @@ namespace MaxTool.Com
             try
             {
                 int tr = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("n0");
             }
             catch (TimeoutException)
@@ -270,6 +273,7 @@ namespace MaxTool.Com
 
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
+            if (Interlocked.Exchange(ref busy, 1) == 1) return;
             // The longer timeout covers the wait for each block's CRC or the next name byte.
             sp.ReadTimeout = 10000;
 
@@ -289,7 +293,7 @@ namespace MaxTool.Com
                         {
                             byte ctr1 = (byte)sp.ReadByte();
                             // The first byte must echo 'N'; any other byte aborts without sending.
-                            if (ctr1 != (byte)'N') { Globals.glForm1.StatusText.Text = "No Lock"; sp.Close(); return; }
+                            if (ctr1 != (byte)'N') { Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; }); sp.Close(); return; }
                             Globals.glForm1.SetStatusBar(0, 100, "Zoeken");
                             Thread.Sleep(100);
 
@@ -345,7 +349,7 @@ namespace MaxTool.Com
                     case "n0":
                         {
                             byte ctr1 = (byte)sp.ReadByte();
-                            if (ctr1 != (byte)'n') { Globals.glForm1.StatusText.Text = "No Lock"; sp.Close(); return; }
+                            if (ctr1 != (byte)'n') { Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; }); sp.Close(); return; }
                             Globals.glForm1.SetStatusBar(0, 100, "Zoeken");
                             Thread.Sleep(100);
 
@@ -381,9 +385,13 @@ namespace MaxTool.Com
             }
             catch (TimeoutException exp)
             {
-                Globals.glForm1.StatusText.Text = "Time-out!";
+                Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "Time-out!"; });
                 MessageBox.Show(exp.Message + "\n\n", "MaxTool", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 sp.Close();
+            }
+            finally
+            {
+                Interlocked.Exchange(ref busy, 0);
             }
 
         }
