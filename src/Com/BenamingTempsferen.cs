@@ -8,6 +8,7 @@ namespace MaxTool.Com
     class BenamingTempsferen: General
     {
         private SerialPort sp;
+        private int busy;
         private int message;
 
         private Timer tim = new Timer();
@@ -199,7 +200,7 @@ namespace MaxTool.Com
         }
         public void PortSend(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             try
             {
                 sp.Open();
@@ -227,6 +228,7 @@ namespace MaxTool.Com
                 // arrives within ReadTimeout (2000 ms from the constructor), the code is cleared
                 // and the port is closed.
                 sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("N2");
             }
             catch (TimeoutException)
@@ -237,7 +239,7 @@ namespace MaxTool.Com
         }
         public void PortReceive(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             try
             {
                 sp.Open();
@@ -262,6 +264,7 @@ namespace MaxTool.Com
                 // Same handshake as PortSend: wait for one byte, then request the names with the
                 // lower-case code.
                 sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("n2");
             }
             catch (TimeoutException)
@@ -272,6 +275,7 @@ namespace MaxTool.Com
         }
         void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
+            if (System.Threading.Interlocked.Exchange(ref busy, 1) == 1) return;
             // The longer timeout covers the whole 40-block transfer that runs inside this handler.
             sp.ReadTimeout = 10000;
             Globals.glForm1.MousePointer("Waitcursor");
@@ -290,7 +294,7 @@ namespace MaxTool.Com
                         // anything else aborts the transfer.
                         if (sp.ReadByte() != 'N')
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                             return;
                         }
@@ -359,7 +363,7 @@ namespace MaxTool.Com
                     case "n2":
                         if (sp.ReadByte() != 'n')
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                             return;
                         }
@@ -395,9 +399,13 @@ namespace MaxTool.Com
             }
             catch (TimeoutException message)
             {
-                Globals.glForm1.StatusText.Text = "Time-out!";
+                Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "Time-out!"; });
                 MessageBox.Show(message.Message + "\n\n", "MaxTool", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 sp.Close();
+            }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref busy, 0);
             }
         }
         /// <summary>
