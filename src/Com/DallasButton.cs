@@ -10,6 +10,7 @@ namespace MaxTool.Com
   {
     
     SerialPort sp;
+    private int busy;
     int message;
     System.Windows.Forms.Timer tim = new System.Windows.Forms.Timer();
     byte[] LanIntro = new byte[16];
@@ -461,7 +462,7 @@ namespace MaxTool.Com
     /// </summary>
     public void PortSend(string codes)
     {
-      Form1.code = codes;
+      Form1.code = "";
       try
       {
         sp.Open();
@@ -484,6 +485,7 @@ namespace MaxTool.Com
       try
       {
         int	ch = sp.ReadByte();
+        Form1.code = codes;
         sp.Write("D4");
       }
       catch (TimeoutException)
@@ -495,7 +497,7 @@ namespace MaxTool.Com
     
     public void PortReceive(string codes)
     {
-      Form1.code = codes;
+      Form1.code = "";
       try
       {
         sp.Open();
@@ -517,6 +519,7 @@ namespace MaxTool.Com
       try
       {
         int	ch = sp.ReadByte();
+        Form1.code = codes;
         sp.Write("d4");
       }
       catch (TimeoutException)
@@ -586,6 +589,7 @@ namespace MaxTool.Com
     /// </summary>
     private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
     {
+        if (System.Threading.Interlocked.Exchange(ref busy, 1) == 1) return;
         int tel;
         int offsethi;
         int offsetlo;
@@ -604,7 +608,7 @@ namespace MaxTool.Com
             // transfer with "No Lock".
             if (sp.ReadByte() != 100)
             {
-              Globals.glForm1.StatusText.Text = "No Lock";
+              Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
               sp.Close();
               return;
             }
@@ -688,7 +692,7 @@ namespace MaxTool.Com
             // The unit echoes 'D' (0x44) to accept the send command.
             if (sp.ReadByte() != 0x44)
             {
-              Globals.glForm1.StatusText.Text = "No Lock";
+              Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
               sp.Close();
               return;
             }
@@ -807,8 +811,7 @@ namespace MaxTool.Com
               // Vullen met 0xFF
   		  	  for (int lcv = 0; lcv < 24; lcv++ )
               {
-                TmpID[0] = 0xFF;
-                sp.Write(TmpID, 0, 1);
+                sp.Write(new byte[] { 0xFF }, 0, 1);
                 AddCrc(255);
               }
               // The unit returns its checksum of the record. A mismatch stops the transfer with
@@ -837,9 +840,13 @@ namespace MaxTool.Com
       catch (TimeoutException err)
       {
         // A read timeout at any point ends the whole transfer and closes the port.
-        Globals.glForm1.StatusText.Text = "Time-out!";
+        Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "Time-out!"; });
         MessageBox.Show(err.Message +  "\n\n", "MaxTool", MessageBoxButtons.OK, MessageBoxIcon.Error);
   	  	sp.Close();
+      }
+      finally
+      {
+        System.Threading.Interlocked.Exchange(ref busy, 0);
       }
     }
 
