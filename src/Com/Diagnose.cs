@@ -13,6 +13,7 @@ namespace MaxTool.Com
     class Diagnose : General
     {
         private SerialPort sp;
+        private int busy;
         /// <summary>
         /// Last byte read from the serial port. It is a field, so the "K1" case reports whatever
         /// value the previous command left in it.
@@ -737,7 +738,7 @@ namespace MaxTool.Com
         /// </summary>
         public void PortSendMaxButton(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             BarPosition = 0;
 
             try
@@ -773,6 +774,7 @@ namespace MaxTool.Com
                 // Blocks for up to the read timeout until the controller sends a byte. The command
                 // is only written after that byte, and the byte itself is not checked.
                 int Canbusy = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("d1");
             }
 
@@ -789,7 +791,7 @@ namespace MaxTool.Com
 
         public void PortSendModButton(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             BarPosition = 0;
 
             try
@@ -819,6 +821,7 @@ namespace MaxTool.Com
             try
             {
                 int Canbusy = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("d3");
             }
 
@@ -857,7 +860,7 @@ namespace MaxTool.Com
 
         public void PortSendLdr(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             BarPosition = 0;
 
             try
@@ -887,6 +890,7 @@ namespace MaxTool.Com
             try
             {
                 int Canbusy = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("l1");
             }
 
@@ -945,7 +949,7 @@ namespace MaxTool.Com
         /// </summary>
         public void PortReadLdrLog(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
 
             try
             {
@@ -974,6 +978,7 @@ namespace MaxTool.Com
             try
             {
                 int Canbusy = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("l4");
             }
             catch (TimeoutException ex)
@@ -987,7 +992,7 @@ namespace MaxTool.Com
 
         public void PortSendKlok(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             BarPosition = 0;
 
             try
@@ -1017,6 +1022,7 @@ namespace MaxTool.Com
             try
             {
                 int Canbusy = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("K0");
             }
             
@@ -1031,7 +1037,7 @@ namespace MaxTool.Com
 
         public void PortReadKlok(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             BarPosition = 0;
 
             try
@@ -1061,6 +1067,7 @@ namespace MaxTool.Com
             try
             {
                 int Canbusy = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("k0");
             }
             
@@ -1075,7 +1082,7 @@ namespace MaxTool.Com
 
         public void PortSendKlokCorrectie(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             BarPosition = 0;
 
             try
@@ -1105,6 +1112,7 @@ namespace MaxTool.Com
             try
             {
                 int Canbusy = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("K1");
             }
 
@@ -1119,7 +1127,7 @@ namespace MaxTool.Com
 
         public void PortReadKlokCorrectie(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             BarPosition = 0;
 
             try
@@ -1149,6 +1157,7 @@ namespace MaxTool.Com
             try
             {
                 int Canbusy = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("k1");
             }
 
@@ -1163,7 +1172,7 @@ namespace MaxTool.Com
 
         public void PortReadFirmware(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             BarPosition = 0;
 
             try
@@ -1193,6 +1202,7 @@ namespace MaxTool.Com
             try
             {
                 int Canbusy = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("v0");
             }
 
@@ -1212,6 +1222,7 @@ namespace MaxTool.Com
         /// </summary>
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
+            if (System.Threading.Interlocked.Exchange(ref busy, 1) == 1) return;
             // Raised to 10000 ms because one call here may wait for a whole multi-byte reply.
             // sp_Disposed restores 2000 ms.
             sp.ReadTimeout = 10000;
@@ -1241,7 +1252,7 @@ namespace MaxTool.Com
                         }
                         else
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                         }
                         break;
@@ -1257,7 +1268,7 @@ namespace MaxTool.Com
                         }
                         else
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                         }
                         break;
@@ -1334,7 +1345,7 @@ namespace MaxTool.Com
                         }
                         else
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                         }
                         break;
@@ -1382,18 +1393,18 @@ namespace MaxTool.Com
                                 Globals.glForm1.SetStatusBar(i, 48, "Ontvangen");
                             }
 
-                            Globals.glForm1.StatusText.Text = "OK !";
-                            Globals.glForm1.dbiListLdrLog.Items.Clear();
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "OK !"; });
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.dbiListLdrLog.Items.Clear(); });
                             Dbi.WinControl.dbiNodeItem listItem = new Dbi.WinControl.dbiNodeItem();
                             for (int i = 0; i < 48; i++)
                                 listItem.SetCellText(i, System.Convert.ToString(LdrLog[i]));
 
-                            Globals.glForm1.dbiListLdrLog.Items.Add(listItem);
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.dbiListLdrLog.Items.Add(listItem); });
                             sp.Close();
                         }
                         else
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                         }
                         break;
@@ -1426,7 +1437,7 @@ namespace MaxTool.Com
                         }
                         else
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                         }
 
@@ -1463,7 +1474,7 @@ namespace MaxTool.Com
                         }
                         else
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                         }
 
@@ -1516,7 +1527,7 @@ namespace MaxTool.Com
                         }
                         else
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                         }
 
@@ -1540,7 +1551,7 @@ namespace MaxTool.Com
                             Form1.ClockPlus = System.Convert.ToByte(sp.ReadByte());
                             Globals.glForm1.SetStatusBar(2, 2, "Ontvangen");
 
-                            Globals.glForm1.StatusText.Text = "OK !";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "OK !"; });
 
                             Globals.glForm1.ClockCorrectieThread();    
                             
@@ -1548,7 +1559,7 @@ namespace MaxTool.Com
                         }
                         else
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                         }
 
@@ -1585,7 +1596,7 @@ namespace MaxTool.Com
                         }
                         else
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                         }
                         break;
@@ -1593,10 +1604,14 @@ namespace MaxTool.Com
             }
             catch (TimeoutException ex)
             {
-                Globals.glForm1.StatusText.Text = "Time-out!";
+                Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "Time-out!"; });
                 MessageBox.Show(ex.Message + "\n\n", "MaxTool", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 sp.Close();
+            }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref busy, 0);
             }
         }
 
