@@ -22,6 +22,8 @@ namespace MaxTool.Com
         private Boolean Port;
         public Int32 Crc;
         private Socket client;
+        private Boolean sendOk;
+        private Boolean receiveOk;
         public byte[] LanInput = new byte[32];
         public byte[] LanIntro = new byte[16];
         /// <summary>
@@ -77,7 +79,7 @@ namespace MaxTool.Com
 				allDone.Reset ();
 				client.BeginSend (LanIntro, 0, aantal, SocketFlags.None, new AsyncCallback (SendCallback1), client);
 				allDone.WaitOne ();
-				return (true);
+				return (sendOk);
 			} else {
 				if (Form1.SettingsVars[0].Taal == 1)
 					MessageBox.Show ("Geen verbinding met Max200!", "Communicatie", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -95,27 +97,37 @@ namespace MaxTool.Com
 			allDone.Reset ();
 			client.BeginSend (LanOutput, 0, aantal, SocketFlags.None, new AsyncCallback (SendCallback1), client);
 			allDone.WaitOne ();
-			return (true);
+			return (sendOk);
 		}
 
 		private void SendCallback1 (IAsyncResult ar)
 		{
+			try {
+				((Socket)ar.AsyncState).EndSend (ar);
+				sendOk = true;
+			} catch {
+				sendOk = false;
+			}
 			allDone.Set ();
 		}
 
 		public Boolean Receive (int timeOut)
 		{
+			receiveOk = false;
 			allDone.Reset ();
 			client.BeginReceive (LanInput, 0, 32, SocketFlags.None, new AsyncCallback (ReceiveCallback), client);
-			allDone.WaitOne ();
-			return (true);
+			return (allDone.WaitOne (timeOut) && receiveOk);
 		}
 		
 		private void ReceiveCallback (IAsyncResult ar)
 		{
 			Socket client = (Socket)ar.AsyncState;
 			
-			int bytesRead = client.EndReceive (ar);
+			int bytesRead = 0;
+			try {
+				bytesRead = client.EndReceive (ar);
+			} catch {
+			}
 			if (bytesRead > 0) {
 				Console.WriteLine ("");
 				for (int i = 0; i < 32; i++) {
@@ -123,8 +135,9 @@ namespace MaxTool.Com
 				}
 				Console.Write ("   END");
 
-				allDone.Set ();
+				receiveOk = true;
 			}
+			allDone.Set ();
 		}
 		
 		public Boolean LanDisconnect ()
