@@ -12,6 +12,7 @@ namespace MaxTool.Com
         private int message;
         private int ModuleType;
         private Timer tim = new Timer();
+        private readonly object rxLock = new object();
         /// <summary>
         /// Serial mode: replies arrive through sp_DataReceived. The 2 s read timeout covers the
         /// first handshake byte.
@@ -218,7 +219,7 @@ namespace MaxTool.Com
         /// </summary>
         public void PortSendAll(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
 
             try { sp.Open(); }
             catch (System.IO.IOException f1) { MessageBox.Show(f1.Message); Form1.code = ""; return; }
@@ -227,6 +228,7 @@ namespace MaxTool.Com
             try
             {
                 int Message = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("G1");
             }
             catch (TimeoutException) { Form1.code = ""; sp.Close(); }
@@ -237,7 +239,7 @@ namespace MaxTool.Com
         /// </summary>
         public void PortReceiveAll(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             try { sp.Open(); }
             catch (System.IO.IOException f1) { MessageBox.Show(f1.Message); Form1.code = ""; return; }
             catch (System.UnauthorizedAccessException f2) { MessageBox.Show(f2.Message); sp.Close(); Form1.code = ""; return; }
@@ -245,6 +247,7 @@ namespace MaxTool.Com
             try
             {
                 int Message = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("g1");
             }
             catch (TimeoutException) { Form1.code = ""; sp.Close(); }
@@ -252,6 +255,8 @@ namespace MaxTool.Com
 
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
+            // Only one handler runs the transfer; events raised while it runs are ignored.
+            if (!System.Threading.Monitor.TryEnter(rxLock)) return;
             // The timeout is raised to 10 s for the bulk transfer. sp_Disposed sets it back to 2
             // s.
             sp.ReadTimeout = 10000;
@@ -269,7 +274,7 @@ namespace MaxTool.Com
                         // with "No Lock".
                         if (!(sp.ReadByte() == 103))
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                             return;
                         }
@@ -292,7 +297,7 @@ namespace MaxTool.Com
                                 if (Convert.ToChar(Form1.GroepTypeVars[i].Groep.Substring(1, 1)) == Convert.ToChar(0xFF)) Form1.GroepTypeVars[i].Groep = "-";
                                 SpatiesAftrekken(i);
                             }
-                            ReceiveOK(240);
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { ReceiveOK(240); });
                             sp.Close();
                         }
                         break;
@@ -301,7 +306,7 @@ namespace MaxTool.Com
                         // The controller must echo 'G' (71) before the names are sent.
                         if (!(sp.ReadByte() == 71))
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                             return;
                         }
@@ -353,7 +358,7 @@ namespace MaxTool.Com
                                 }
                                 System.Threading.Thread.Sleep(1);
                             }
-                            SendOK(240);
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { SendOK(240); });
                             sp.Close();
                         }
                         break;
@@ -361,9 +366,13 @@ namespace MaxTool.Com
             }
             catch (TimeoutException ex)
             {
-                Globals.glForm1.StatusText.Text = "Time-out!";
+                Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "Time-out!"; });
                 MessageBox.Show(ex.Message + "\n\n", "MaxTool", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 sp.Close();
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(rxLock);
             }
         }
 
