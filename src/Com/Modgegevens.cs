@@ -15,6 +15,7 @@ namespace MaxTool.Com
     class Modgegevens : MaxTool.Com.General 
     {
         private SerialPort sp;
+        private int busy;
         private int message; 
         private int ModAantal;
 
@@ -241,7 +242,7 @@ namespace MaxTool.Com
         /// </summary>
         public void PortSend(string codes, byte[] modstart, int modaantal)
         {
-            Form1.code = codes;
+            Form1.code = "";
             ModStart = modstart;
             ModAantal = modaantal;
 
@@ -271,6 +272,7 @@ namespace MaxTool.Com
             {
                 // Only the arrival of a byte matters; its value is not checked.
                 int confirm = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("M0");
             }
             catch (TimeoutException)
@@ -282,7 +284,7 @@ namespace MaxTool.Com
         
         public void PortReceive(string codes, byte[] modstart, int modaantal)
         {
-            Form1.code = codes;
+            Form1.code = "";
             ModStart = modstart;
             ModAantal = modaantal;
 
@@ -309,6 +311,7 @@ namespace MaxTool.Com
             try
             {
                 int confirm = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("m0");
                 Globals.glForm1.WriteButtonTSButton.Enabled = true;
             }
@@ -325,6 +328,7 @@ namespace MaxTool.Com
         /// </summary>
         private void sp_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
+            if (System.Threading.Interlocked.Exchange(ref busy, 1) == 1) return;
             sp.ReadTimeout = 10000;
             Globals.glForm1.MousePointer("Waitcursor");
             try
@@ -346,7 +350,7 @@ namespace MaxTool.Com
                         // any other byte the port is closed and nothing is read.
                         if (sp.ReadByte() != 109)
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                             return;
                         }
@@ -380,7 +384,7 @@ namespace MaxTool.Com
                         }
 
                         // ReceiveOK saves the project before the port is closed.
-                        ReceiveOK(ModAantal);
+                        Globals.glForm1.Invoke((MethodInvoker)delegate { ReceiveOK(ModAantal); });
                         sp.Close();
                         break;
                     }
@@ -389,7 +393,7 @@ namespace MaxTool.Com
                             // 77 is 'M', the echo of the send command.
                             if (sp.ReadByte() != 77)
                             {
-                                Globals.glForm1.StatusText.Text = "No Lock";
+                                Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                                 sp.Close();
                                 return;
                             }
@@ -436,10 +440,14 @@ namespace MaxTool.Com
             }
             catch (TimeoutException err)
             {
-                Globals.glForm1.StatusText.Text ="Time-out!";
+                Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text ="Time-out!"; });
                 MessageBox.Show(err.Message + "\n\n", "MaxTool",
                 MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 sp.Close();
+            }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref busy, 0);
             }
         }
         /// <summary>
