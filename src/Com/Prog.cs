@@ -13,6 +13,7 @@ namespace MaxTool.Com
     internal class Prog : General
     {
         SerialPort sp;
+        private int busy;
         System.Windows.Forms.Timer tim = new System.Windows.Forms.Timer();
         int message;
 
@@ -312,7 +313,7 @@ namespace MaxTool.Com
         /// </summary>
         public void PortSend(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             try
             {
                 sp.Open();
@@ -338,6 +339,7 @@ namespace MaxTool.Com
             {
                 // Serves only to wait for the device; the value read is not used.
                 int x = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("P0");
             }
             catch (TimeoutException)
@@ -351,7 +353,7 @@ namespace MaxTool.Com
         /// </summary>
         public void PortReceive(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             try
             {
                 sp.Open();
@@ -373,6 +375,7 @@ namespace MaxTool.Com
             try
             {
                 int x = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("p0");
             }
             catch (TimeoutException)
@@ -388,6 +391,7 @@ namespace MaxTool.Com
         /// </summary>
         void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
+            if (System.Threading.Interlocked.Exchange(ref busy, 1) == 1) return;
             // Raises the read timeout to 10 s for the data exchange.
             sp.ReadTimeout = 10000;
             Globals.glForm1.MousePointer("Waitcursor");
@@ -405,7 +409,7 @@ namespace MaxTool.Com
                         // closed with "No Lock".
                         if (sp.ReadByte() != 'p')
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                             return;
                         }
@@ -493,7 +497,7 @@ namespace MaxTool.Com
                     case "P0":
                         if (sp.ReadByte() != 'P')
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                             return;
                         }
@@ -603,9 +607,13 @@ namespace MaxTool.Com
             }
             catch (TimeoutException ex)
             {
-                Globals.glForm1.StatusText.Text = "Time-out!";
+                Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "Time-out!"; });
                 MessageBox.Show(ex.Message + "\n\n", "MaxTool", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 sp.Close();
+            }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref busy, 0);
             }
         }
 
