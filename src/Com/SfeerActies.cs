@@ -50,12 +50,12 @@ namespace MaxTool.Com
             tim.Enabled = false;
             if (Form1.code == "S1")
             {
-                // Both outcomes report OK, so the status bar shows no failure for these commands.
-                if (LanSendActie()) SendOK(1); else SendOK(1);
+                // A failed send shows "Error !" on the status bar, as other jobs do.
+                if (LanSendActie()) SendOK(1); else Globals.glForm1.SetStatusBar(0, 1, "Error !");
             }
             if (Form1.code == "S2")
             {
-                if (LanSendReset()) SendOK(1); else SendOK(1);
+                if (LanSendReset()) SendOK(1); else Globals.glForm1.SetStatusBar(0, 1, "Error !");
             }
             LanDisconnect();
             General.StatusDefault(); 
@@ -82,14 +82,17 @@ namespace MaxTool.Com
         }
 
         /// <summary>
-        /// Sets only the first three intro bytes. The rest keep whatever an earlier intro left in
-        /// the shared buffer.
+        /// Sets the intro bytes, with a data block length of 0.
         /// </summary>
         private bool LanSendReset()
         {
             LanIntro[0] = 237;
             LanIntro[1] = Convert.ToByte('S');
             LanIntro[2] = Convert.ToByte('2');
+            LanIntro[3] = 0;
+            LanIntro[4] = 0;
+            LanIntro[5] = 0;
+            LanIntro[6] = 0;
 
             if (LanSendIntro(LanIntro, 16) == false) return false; else return true;
         }
@@ -161,6 +164,11 @@ namespace MaxTool.Com
 
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
+            if (Globals.glForm1.InvokeRequired)
+            {
+                Globals.glForm1.BeginInvoke(new SerialDataReceivedEventHandler(sp_DataReceived), sender, e);
+                return;
+            }
             sp.ReadTimeout = 10000;
             Globals.glForm1.MousePointer("Waitcursor");
 
