@@ -11,6 +11,7 @@ namespace MaxTool.Com
     class Sferen : General
     {
         private SerialPort sp;
+        private int busy;
         int message;
 
         System.Windows.Forms.Timer tim = new System.Windows.Forms.Timer();
@@ -259,7 +260,7 @@ namespace MaxTool.Com
         /// </summary>
         public void PortSend(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             try
             {
                 sp.Open();
@@ -283,6 +284,7 @@ namespace MaxTool.Com
                 // This ReadByte waits up to ReadTimeout (2000 ms) for the controller to send
                 // first. On a timeout the command is not sent and the port is closed.
                 int message = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("S0");
             }
             catch (TimeoutException)
@@ -294,7 +296,7 @@ namespace MaxTool.Com
 
         public void PortReceive(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             try
             {
                 sp.Open();
@@ -312,6 +314,7 @@ namespace MaxTool.Com
             try
             {
                 int message = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("s0");
             }
             catch (TimeoutException)
@@ -323,6 +326,7 @@ namespace MaxTool.Com
 
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
+            if (System.Threading.Interlocked.Exchange(ref busy, 1) == 1) return;
             // The longer timeout covers the gaps inside a full transfer. sp_Disposed sets it back
             // to 2000 ms.
             sp.ReadTimeout = 10000;
@@ -344,7 +348,7 @@ namespace MaxTool.Com
                             // aborts with "No Lock" and no data is touched.
                             if (sp.ReadByte() != 's')
                             {
-                                Globals.glForm1.StatusText.Text = "No Lock";
+                                Globals.glForm1.Invoke((System.Windows.Forms.MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                                 sp.Close();
                                 return;
                             }
@@ -407,7 +411,7 @@ namespace MaxTool.Com
                         {
                             if (sp.ReadByte() != 'S')
                             {
-                                Globals.glForm1.StatusText.Text = "No Lock";
+                                Globals.glForm1.Invoke((System.Windows.Forms.MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                                 sp.Close();
                                 return;
                             }
@@ -500,12 +504,16 @@ namespace MaxTool.Com
             }
             catch (TimeoutException ex)
             {
-                Globals.glForm1.StatusText.Text = "Time-out!";
+                Globals.glForm1.Invoke((System.Windows.Forms.MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "Time-out!"; });
                 // A timeout at any point in a transfer ends it here, and the rows already received
                 // stay stored.
                 System.Windows.Forms.MessageBox.Show(ex.Message + "\n\n", "MaxTool",
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 sp.Close();
+            }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref busy, 0);
             }
         }
 
