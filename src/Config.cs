@@ -164,18 +164,18 @@ namespace MaxTool
                 if (!LanSendIntro(LanIntro, 16)) return false;
                 // The wait is 30 seconds because the controller may be restarting when the request
                 // arrives.
+                ConfigVar[] nieuw = new ConfigVar[18];
                 if (Receive(30000)) //1000  geen 30 sec .. bij restart max
                 {
-                    // The list is cleared only after the first block arrives, so a timeout before
-                    // then leaves the old table untouched.
-                    Form1.ConfigVars.Clear();
+                    // The list is cleared only after both blocks arrive, so a timeout on either
+                    // block leaves the old table untouched.
                     for (int x = 0; x < 18; x++)
                     {
                         var vars = new ConfigVar 
                         {
                             Adres = Convert.ToChar(LanInput[x]),  // eerste 18 bytes
                         };
-                        Form1.ConfigVars.Add(vars);
+                        nieuw[x] = vars;
                         Globals.glForm1.SetStatusBar2(x + 1, 36, "Ontvangen");
                     }
                 }
@@ -189,9 +189,11 @@ namespace MaxTool
                 {
                     for (int x = 0; x < 18; x++)
                     {
-                        Form1.ConfigVars[x].Type = Convert.ToByte(LanInput[x]);  // laatste 18 bytes
+                        nieuw[x].Type = Convert.ToByte(LanInput[x]);  // laatste 18 bytes
                         Globals.glForm1.SetStatusBar2(x + 19, 36, "Ontvangen");
                     }
+                    Form1.ConfigVars.Clear();
+                    for (int x = 0; x < 18; x++) Form1.ConfigVars.Add(nieuw[x]);
                 }
                 else
                 {
@@ -202,7 +204,7 @@ namespace MaxTool
 ////////////////////////////////////////////////////////////////////////////////////////////////////
             public void PortSend(string codes)
             {
-                Form1.code = codes;
+                Form1.code = "";
 
                 try
                 {
@@ -231,6 +233,7 @@ namespace MaxTool
                     // is read and discarded. On timeout the code is cleared, so a late
                     // DataReceived does nothing.
                     int lockByte = sp.ReadByte();
+                    Form1.code = codes;
                     sp.Write("A0");
                 }
                 catch (TimeoutException)
@@ -242,7 +245,7 @@ namespace MaxTool
 
             public void PortReceive(string codes)
             {
-                Form1.code = codes;
+                Form1.code = "";
                 try
                 {
                     sp.Open();
@@ -264,6 +267,7 @@ namespace MaxTool
                 try
                 {
                     int lockByte = sp.ReadByte();
+                    Form1.code = codes;
                     sp.Write("a0");
                     Globals.glForm1.WriteConfigTSButton.Enabled = true;
                 }
@@ -277,7 +281,7 @@ namespace MaxTool
             
             public void PortScan(string code)
             {
-                Form1.code = code;
+                Form1.code = "";
 
                 try
                 {
@@ -301,6 +305,7 @@ namespace MaxTool
                 try
                 {
                     int lockByte = sp.ReadByte();
+                    Form1.code = code;
                     sp.Write("z0");
                     Globals.glForm1.WriteConfigTSButton.Enabled = true;
                 }
@@ -329,7 +334,7 @@ namespace MaxTool
                         case "A0":
                             if (sp.ReadByte() != 65) // lock A
                             {
-                                Globals.glForm1.StatusText.Text = "No Lock";
+                                Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                                 sp.Close();
                                 return;
                             }
@@ -364,14 +369,14 @@ namespace MaxTool
                                 sp.Close();
                                 return;
                             }
-                            SendOK(36);
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { SendOK(36); });
                             sp.Close();
                             break;
 
                         case "a0":
                             if (sp.ReadByte() != 97) // lock a
                             {
-                                Globals.glForm1.StatusText.Text = "No Lock";
+                                Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                                 sp.Close();
                                 return;
                             }
@@ -401,14 +406,14 @@ namespace MaxTool
                                     Form1.ConfigVars[x].Type = Convert.ToByte(sp.ReadByte());  // laatste 18 bytes
                                     Globals.glForm1.SetStatusBar(x + 19, 36, "Ontvangen");
                             }
-                            ReceiveOK(36);
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { ReceiveOK(36); });
                             sp.Close();
                             break;
 
                         case "z0":
                             if (sp.ReadByte() != 122) // lock z
                             {
-                                Globals.glForm1.StatusText.Text = "No Lock";
+                                Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                                 sp.Close();
                                 return;
                             }
@@ -428,14 +433,14 @@ namespace MaxTool
                                     Globals.glForm1.ReceiveMessage(Form1.ConfigVars[x].Type.ToString());
                                     Globals.glForm1.SetStatusBar(x + 1, 18, "Scanning ...");
                             }
-                            ReceiveOK(36);
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { ReceiveOK(36); });
                             sp.Close();
                             break;
                     }
                 }
                 catch (TimeoutException err)
                 {
-                    Globals.glForm1.StatusText.Text = "Time-out!";
+                    Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "Time-out!"; });
                     msgbox.Show(err.Message + "\n\n",
                         "MaxTool", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     sp.Close();
