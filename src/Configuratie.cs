@@ -24,6 +24,7 @@ namespace MaxTool
         private int Adres;
         private int Type;
         private SerialPort sp;
+        private int busy;
         private int aantal;
         private byte C1_adres;
         private byte C1_uitgang;
@@ -375,6 +376,7 @@ namespace MaxTool
         }
         private void dgvConfigModule_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            if (dgvConfigModule.CurrentCell == null) return;
             int i = dgvConfigModule.CurrentCell.RowIndex;
             if (dgvConfigModule.CurrentCell.ColumnIndex == 1)
             {
@@ -755,7 +757,7 @@ namespace MaxTool
         //-------------------PORT      
         private void PortSendOmschrijving(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             try
             {
                 sp.Open();
@@ -777,6 +779,7 @@ namespace MaxTool
             try
             {
                 sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("U1");
             }
             catch (TimeoutException)
@@ -788,7 +791,7 @@ namespace MaxTool
         }
         private void PortReceiveOmschrijving(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             try
             {
                 sp.Open();
@@ -810,6 +813,7 @@ namespace MaxTool
             try
             {
                 sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("u1");
             }
             catch (TimeoutException)
@@ -821,7 +825,7 @@ namespace MaxTool
         }
         private void PortSendComment(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             try
             {
                 sp.Open();
@@ -843,6 +847,7 @@ namespace MaxTool
             try
             {
                 sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("U2");
             }
             catch (TimeoutException)
@@ -853,7 +858,7 @@ namespace MaxTool
         }
         private void PortReceiveComment(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             try
             {
                 sp.Open();
@@ -875,6 +880,7 @@ namespace MaxTool
             try
             {
                 sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("u2");
             }
             catch (TimeoutException)
@@ -885,7 +891,7 @@ namespace MaxTool
         }
         public void PortOpvragen(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             try
             {
                 sp.Open();
@@ -907,6 +913,7 @@ namespace MaxTool
             try
             {
                 sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("C1");
             }
             catch (TimeoutException)
@@ -917,6 +924,7 @@ namespace MaxTool
         }
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
+            if (System.Threading.Interlocked.Exchange(ref busy, 1) == 1) return;
             sp.ReadTimeout = 10000;
             MousePointer("Waitcursor");
             try
@@ -933,7 +941,7 @@ namespace MaxTool
                     case "U1":
                         // The controller first echoes the command letter (85 is 'U', 117 is 'u',
                         // 67 is 'C'); anything else stops before any data is sent.
-                        if (sp.ReadByte() != 85) { StatusText.Text = "No Lock"; sp.Close(); return; }
+                        if (sp.ReadByte() != 85) { this.Invoke((MethodInvoker)delegate { StatusText.Text = "No Lock"; }); sp.Close(); return; }
                         SetStatusBar(0, 12, "Zoeken");
                         // Short pause after the echo before the header is written.
                         Thread.Sleep(100);
@@ -996,7 +1004,7 @@ namespace MaxTool
                         break;
 
                     case "u1":
-                        if (sp.ReadByte() != 117) { StatusText.Text = "No Lock"; sp.Close(); return; }
+                        if (sp.ReadByte() != 117) { this.Invoke((MethodInvoker)delegate { StatusText.Text = "No Lock"; }); sp.Close(); return; }
                         SetStatusBar(0, 12, "Zoeken");
                         Thread.Sleep(100);
                         {
@@ -1026,13 +1034,13 @@ namespace MaxTool
                                 Form1.UitgangVars[Adres * 12 + i].Groep = (Convert.ToByte(sp.ReadByte()));
                                 SetStatusBar(i, 12, "Ontvangen");
                             }
-                            ReceiveOK(12);
+                            this.Invoke((MethodInvoker)delegate { ReceiveOK(12); });
                             sp.Close();
                         }
                         break;
 
                     case "U2":
-                        if (sp.ReadByte() != 85) { StatusText.Text = "No Lock"; sp.Close(); return; }
+                        if (sp.ReadByte() != 85) { this.Invoke((MethodInvoker)delegate { StatusText.Text = "No Lock"; }); sp.Close(); return; }
                         SetStatusBar(0, 12, "Zoeken");
                         Thread.Sleep(100);
                         
@@ -1106,7 +1114,7 @@ namespace MaxTool
                         break;
                        
                     case "u2":
-                        if (sp.ReadByte() != 117) { StatusText.Text = "No Lock"; sp.Close(); return; }
+                        if (sp.ReadByte() != 117) { this.Invoke((MethodInvoker)delegate { StatusText.Text = "No Lock"; }); sp.Close(); return; }
                         SetStatusBar(0, 12, "Zoeken");
                         Thread.Sleep(100);
                         {
@@ -1148,7 +1156,7 @@ namespace MaxTool
 
                                 SetStatusBar(i, 12, "Ontvangen");
                             }
-                            ReceiveOK(12);
+                            this.Invoke((MethodInvoker)delegate { ReceiveOK(12); });
                             sp.Close();
                         }
                         break;
@@ -1157,7 +1165,7 @@ namespace MaxTool
                     case "C1":
                         // The on/off command is sent as three bytes: the module letter, the output
                         // and the action, the last two passed through the conversion table.
-                        if (sp.ReadByte() != 67) { StatusText.Text = "No Lock"; sp.Close(); return; }
+                        if (sp.ReadByte() != 67) { this.Invoke((MethodInvoker)delegate { StatusText.Text = "No Lock"; }); sp.Close(); return; }
                         SetStatusBar(0, 3, "Zoeken");
                         Thread.Sleep(100);
                         WriteOneByte(C1_adres);
@@ -1173,9 +1181,13 @@ namespace MaxTool
             }
             catch (TimeoutException ex)
             {
-                StatusText.Text = "Time-out!";
+                this.Invoke((MethodInvoker)delegate { StatusText.Text = "Time-out!"; });
                 MessageBox.Show(ex.Message + "\n\n", "MaxTool", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 sp.Close();
+            }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref busy, 0);
             }
         }
         private void sp_Disposed(object sender, EventArgs e)
@@ -1245,10 +1257,9 @@ namespace MaxTool
             client.BeginReceive(LanInput, 0, 32, SocketFlags.None,
                 new AsyncCallback(ReceiveCallback), state);
 
-            // Blocks until the callback has seen at least one byte; the reply is read into the
-            // 32-byte input buffer.
-            allDone.WaitOne();
-            return true;
+            // Waits up to timeOut milliseconds for the callback to see at least one byte; the
+            // reply is read into the 32-byte input buffer.
+            return allDone.WaitOne(timeOut);
         }
 
         private void ReceiveCallback(IAsyncResult ar)
@@ -1256,7 +1267,12 @@ namespace MaxTool
             StateObject state = (StateObject)ar.AsyncState;
             Socket client = state.workSocket;
 
-            int bytesRead = client.EndReceive(ar);
+            int bytesRead = 0;
+            try
+            {
+                bytesRead = client.EndReceive(ar);
+            }
+            catch { }
 
             if (bytesRead > 0)
             {
