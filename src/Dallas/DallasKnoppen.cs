@@ -52,6 +52,7 @@ namespace MaxTool.Dallas
     #region Global declaraties
 
         private SerialPort sp;                          // comm port
+        private int busy;
         private byte[] LanIntro = new byte[0x10];        // Max200-LAN startbyte
         private byte[] LanOutput = new byte[0x40];       // Max200-LAN data
 
@@ -486,6 +487,7 @@ namespace MaxTool.Dallas
             this.Size = new System.Drawing.Size(680, 516);
             this.Load += new System.EventHandler(this.DallasKnoppen_Load);
             this.VisibleChanged += new System.EventHandler(this.DallasKnoppen_VisibleChanged);
+            this.ParentChanged += new System.EventHandler(this.DallasKnoppen_VisibleChanged);
             this.tsStrip.ResumeLayout(false);
             this.tsStrip.PerformLayout();
             this.panDetail.ResumeLayout(false);
@@ -804,7 +806,9 @@ namespace MaxTool.Dallas
                     if(functie == 1)actie = Convert.ToInt16(Form1.DallasButtonVars[knop].Actie1);
                     if(functie == 2)actie = Convert.ToInt16(Form1.DallasButtonVars[knop].Actie2);
                 }
+                lbActie.SelectedIndexChanged -= new EventHandler(lbActie_SelectedIndexChanged);
                 lbActie.SelectedIndex = ActieKeuze(type, actie);
+                lbActie.SelectedIndexChanged += new EventHandler(lbActie_SelectedIndexChanged);
             }
 
             panDetail.Visible = true;
@@ -952,6 +956,7 @@ namespace MaxTool.Dallas
             catch
             {
             }
+            if (e.RowIndex < 0) return;
             if (e.ColumnIndex == 0x6)
             {
                 VulDetail(e.RowIndex);
@@ -1182,7 +1187,7 @@ namespace MaxTool.Dallas
             {
                 Lan("d4");
             }
-            DisableAll();
+            if (Form1.code != "") DisableAll();
 
             WriteMax.Enabled = true;
             Form1.VerstuurDallasKnoppen = true;
@@ -1204,7 +1209,7 @@ namespace MaxTool.Dallas
             {
                 Lan("D4");
             }
-            DisableAll();
+            if (Form1.code != "") DisableAll();
         }
 
         private void tsBtnScanStart_Click(object sender, EventArgs e)
@@ -1220,6 +1225,7 @@ namespace MaxTool.Dallas
                     Lan("d5");
             }
 
+            if (Form1.code == "") return;
             dgvOverzicht.Enabled = false;
             ts1steFunctie.Enabled = false;
             ts2deFunctie.Enabled = false;
@@ -1871,7 +1877,7 @@ namespace MaxTool.Dallas
     #region Programmaverloop PORT
         public void PortSend(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             try
             {
                 sp.Open();
@@ -1895,6 +1901,7 @@ namespace MaxTool.Dallas
                     // Waits for one byte from the controller before sending the command. A timeout
                     // cancels and frees Form1.code.
                     int i = sp.ReadByte();
+                    Form1.code = codes;
                     sp.Write("D4");
             }
             catch (TimeoutException)
@@ -1907,7 +1914,7 @@ namespace MaxTool.Dallas
 
         public void PortReceive(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             try
             {
                 sp.Open();
@@ -1929,6 +1936,7 @@ namespace MaxTool.Dallas
             try
             {
                 int i = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("d4");
             }
             catch (TimeoutException)
@@ -1941,7 +1949,7 @@ namespace MaxTool.Dallas
 
         public void PortScanStart(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             BarPosition = 0;
             try
             {
@@ -1964,6 +1972,7 @@ namespace MaxTool.Dallas
             try
             {
                 int i = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("d5");
             }
             catch (TimeoutException)
@@ -1999,6 +2008,7 @@ namespace MaxTool.Dallas
         /// </summary>
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
+            if (System.Threading.Interlocked.Exchange(ref busy, 1) == 1) return;
             // The long transfers read many bytes in a row, so the timeout is raised to 10 s here.
             // sp_Disposed puts it back to 2 s.
             sp.ReadTimeout = 10000;
@@ -2021,7 +2031,7 @@ namespace MaxTool.Dallas
                         // stops the transfer without touching the table.
                         if (sp.ReadByte() != 100)
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                             return;
                         }
@@ -2107,14 +2117,14 @@ namespace MaxTool.Dallas
                             }
                         }
                         sp.Close();
-                        ReceiveOK(256);
+                        this.Invoke(new MethodInvoker(delegate { ReceiveOK(256); }));
                         break;
  
                     case "D4":
                         // The write request must be acknowledged with 0x44.
                         if (sp.ReadByte() != 0x44)
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                             return;
                         }
@@ -2284,7 +2294,7 @@ namespace MaxTool.Dallas
                         // each later DataReceived event is handled as one scanned ID.
                         if (sp.ReadByte() != 100)
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                             return;
                         }
@@ -2312,9 +2322,13 @@ namespace MaxTool.Dallas
             }
             catch(TimeoutException ex)
             {
-                Globals.glForm1.StatusText.Text = "Time-out!";
+                Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "Time-out!"; });
                 MessageBox.Show(ex.Message + "\n\n", "MaxTool", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 sp.Close();
+            }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref busy, 0);
             }
         }
 
@@ -2406,8 +2420,8 @@ namespace MaxTool.Dallas
         }
         
         /// <summary>
-        /// Blocks until ReceiveCallback signals one packet of up to 32 bytes in LanInput. It always
-        /// returns true.
+        /// Blocks until ReceiveCallback signals one packet of up to 32 bytes in LanInput. It returns
+        /// false when no packet arrives within timeOut milliseconds.
         /// </summary>
         public bool Receive(int timeOut, int t)
         {
@@ -2416,7 +2430,7 @@ namespace MaxTool.Dallas
             state.teller = t;
             allDone.Reset();                
             client.BeginReceive(LanInput, 0, 32, 0, new AsyncCallback(ReceiveCallback), state);
-            allDone.WaitOne();
+            if (!allDone.WaitOne(timeOut)) return false;
             return true;  
         }
         
@@ -2429,7 +2443,15 @@ namespace MaxTool.Dallas
             StateObject state = (StateObject)ar.AsyncState;
             Socket client = state.workSocket;
             
-            int bytesRead = client.EndReceive(ar);
+            int bytesRead;
+            try
+            {
+                bytesRead = client.EndReceive(ar);
+            }
+            catch
+            {
+                return;
+            }
             if (bytesRead > 0) 
             {  
                 Console.WriteLine("");
@@ -2508,8 +2530,9 @@ namespace MaxTool.Dallas
     #endregion
         
         /// <summary>
-        /// In serial mode, hiding the screen unhooks the handlers and closes the shared port, so it
-        /// does not react to traffic meant for other screens.
+        /// In serial mode, hiding the screen or taking it off the form unhooks the handlers and
+        /// closes the shared port, so it does not react to traffic meant for other screens.
+        /// Showing it hooks them again.
         /// </summary>
         private void DallasKnoppen_VisibleChanged(object sender, EventArgs e)
         {
@@ -2519,7 +2542,13 @@ namespace MaxTool.Dallas
                 {    
                     sp.DataReceived -= new SerialDataReceivedEventHandler(sp_DataReceived);
                     sp.Disposed -= new EventHandler(sp_Disposed);
-                    sp.Close();        // overgebrachte poort sluiten
+                    if (Visible && Parent != null)
+                    {
+                        sp.DataReceived += new SerialDataReceivedEventHandler(sp_DataReceived);
+                        sp.Disposed += new EventHandler(sp_Disposed);
+                    }
+                    else
+                        sp.Close();        // overgebrachte poort sluiten
                 }
                 catch
                 {
