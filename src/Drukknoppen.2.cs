@@ -255,10 +255,12 @@ namespace MaxTool
                     Form1.code = "";
                     return;
                 }
+                Form1.code = "";
                 sp.DiscardInBuffer();
                 try
                 {
                     int lockByte = sp.ReadByte();
+                    Form1.code = codes;
                     sp.Write("D0");
                 }
                 catch (TimeoutException)
@@ -288,12 +290,14 @@ namespace MaxTool
                     Form1.code = "";
                     return;
                 }
+                Form1.code = "";
                 sp.DiscardInBuffer();
                 try
                 {
                     // Waits up to 2 seconds for a byte from the controller, then writes the
                     // command; on timeout the code is cleared so later events are ignored.
                     int lockByte = sp.ReadByte();
+                    Form1.code = codes;
                     sp.Write("d0");
                 }
                 catch (TimeoutException)
@@ -305,6 +309,11 @@ namespace MaxTool
 
             void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
             {
+                if (Globals.glForm1.InvokeRequired)
+                {
+                    Globals.glForm1.BeginInvoke(new SerialDataReceivedEventHandler(sp_DataReceived), sender, e);
+                    return;
+                }
                 sp.ReadTimeout = 10000;
                 Globals.glForm1.MousePointer("Waitcursor");
                 try
