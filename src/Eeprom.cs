@@ -188,6 +188,7 @@ namespace MaxTool
 		/// </summary>
 		private Boolean Port = false;
 		private SerialPort sp;
+		private int busy;
 		private Socket client;
 		#endregion
 
@@ -538,10 +539,13 @@ namespace MaxTool
 			// to 2000 ms, before the two-character command is written. On timeout the erase is
 			// silently abandoned.
 			sp.DiscardInBuffer ();
+			sp.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler (this.sp_DataReceived);
 			try {
 				int x = sp.ReadByte ();
+				sp.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler (this.sp_DataReceived);
 				sp.Write ("E0");
 			} catch (TimeoutException) {
+				sp.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler (this.sp_DataReceived);
 				Form1.code = "";
 				sp.Close ();
 			}
@@ -564,10 +568,13 @@ namespace MaxTool
 			}
 
 			sp.DiscardInBuffer ();
+			sp.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler (this.sp_DataReceived);
 			try {
 				int x = sp.ReadByte ();
+				sp.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler (this.sp_DataReceived);
 				sp.Write ("E1");
 			} catch (TimeoutException) {
+				sp.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler (this.sp_DataReceived);
 				Form1.code = "";
 				sp.Close ();
 			}
@@ -590,10 +597,13 @@ namespace MaxTool
 			}
 
 			sp.DiscardInBuffer ();
+			sp.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler (this.sp_DataReceived);
 			try {
 				int x = sp.ReadByte ();
+				sp.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler (this.sp_DataReceived);
 				sp.Write ("E2");
 			} catch (TimeoutException) {
+				sp.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler (this.sp_DataReceived);
 				Form1.code = "";
 				sp.Close ();
 			}
@@ -616,10 +626,13 @@ namespace MaxTool
 			}
 
 			sp.DiscardInBuffer ();
+			sp.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler (this.sp_DataReceived);
 			try {
 				int x = sp.ReadByte ();
+				sp.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler (this.sp_DataReceived);
 				sp.Write ("E3");
 			} catch (TimeoutException) {
+				sp.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler (this.sp_DataReceived);
 				Form1.code = "";
 				sp.Close ();
 			}
@@ -631,6 +644,7 @@ namespace MaxTool
 		/// </summary>
 		private void sp_DataReceived (object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
 		{
+			if (System.Threading.Interlocked.Exchange (ref busy, 1) == 1) return;
 			sp.ReadTimeout = 10000;
 			Globals.glForm1.MousePointer ("Waitcursor");
 			int i, z;
@@ -647,7 +661,7 @@ namespace MaxTool
 						// The device must answer with 'E' first. Anything else aborts with "No
 						// Lock".
 						if (sp.ReadByte () != 'E') {
-							Globals.glForm1.StatusText.Text = "No Lock";
+							Globals.glForm1.Invoke ((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
 							// SerialPort.Close disposes the port, which fires sp_Disposed. That is
 							// where Form1.code is cleared and ReadTimeout is restored.
 							sp.Close ();
@@ -664,7 +678,7 @@ namespace MaxTool
 					case "E2":
 					case "E3":
 						if (sp.ReadByte () != 'E') {
-							Globals.glForm1.StatusText.Text = "No Lock";
+							Globals.glForm1.Invoke ((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
 							sp.Close ();
 							return;
 						}
@@ -679,9 +693,11 @@ namespace MaxTool
 				}
 
 			} catch (TimeoutException ex) {
-				Globals.glForm1.StatusText.Text = "Time-out!";
+				Globals.glForm1.Invoke ((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "Time-out!"; });
 				MessageBox.Show (ex.Message + "\n\n", "MaxTool", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				sp.Close ();
+			} finally {
+				System.Threading.Interlocked.Exchange (ref busy, 0);
 			}
 		}
 
@@ -726,7 +742,11 @@ namespace MaxTool
 			StateObject state = (StateObject)ar.AsyncState;
 			Socket client = state.workSocket;
 			
-			int bytesRead = client.EndReceive (ar);
+			int bytesRead = 0;
+			try {
+				bytesRead = client.EndReceive (ar);
+			} catch (SocketException) {
+			}
 			if (bytesRead > 0) {
 				Console.WriteLine ("");
 				Console.Write (state.teller + ": ");
@@ -737,9 +757,8 @@ namespace MaxTool
 					Console.Write (Convert.ToString (LanInput[i] + 1000).Substring (1, 3) + " ");
 				}
 				Console.Write ("   END");
-
-				allDone.Set ();
 			}
+			allDone.Set ();
 		}
 		#endregion
 
