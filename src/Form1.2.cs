@@ -97,10 +97,10 @@ namespace MaxTool
             varsloadform.LoadDefault();
 
 
-            // The return values are ignored and Load keeps running after Close is requested. The
-            // rest of this handler still executes.
-            IsApplicationAlreadyRunning("MaxTool");
-            IsApplicationAlreadyRunning("Max-Touch");
+            // Load stops here when either check requests Close. The rest of this handler then
+            // does not execute.
+            if (IsApplicationAlreadyRunning("MaxTool")) return;
+            if (IsApplicationAlreadyRunning("Max-Touch")) return;
             MakedgvConfigModules();
 
             AutoSaveColor();
