@@ -296,6 +296,7 @@ namespace MaxTool.IRmodule
             try { groep = dgvOverzicht.CurrentRow.Cells[1].Value.ToString(); }
             catch {}
             // Column 4 is Editeren and opens the detail panel for that row.
+            if (e.RowIndex < 0) return;
             if (e.ColumnIndex == 4) { VulDetail(e.RowIndex); return; }
             // Column 5 is Wissen. It only acts on rows that already have an assignment.
             if (e.ColumnIndex == 5 && (groep != Taal.GroepGeenActie && groep != "")) //Disable
