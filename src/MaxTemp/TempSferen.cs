@@ -939,6 +939,7 @@ namespace MaxTool.MaxTemp
             else
             {
                 _actie = cmbActie.SelectedIndex;
+                _min = chbMinuten.Checked ? 0 : cmbMinuten.SelectedIndex + 1;
                 cmbMinuten.Enabled = true;
                 chbMinuten.Enabled = true;
             }
