@@ -36,6 +36,7 @@ namespace MaxTool.MaxTemp
         private Label lblInterval;
         private ComboBox cmbInterval;
         private SerialPort sp;
+        private int busy;
 
         /// <summary>
         /// The serial constructor hooks the port events. The LAN constructor prepares the header
@@ -663,7 +664,7 @@ namespace MaxTool.MaxTemp
             {
                 Lan("t2");
             }
-            DisableAll();
+            if (Form1.code != "") DisableAll();
             WriteMax.Enabled = true;
         }
 
@@ -1449,7 +1450,7 @@ namespace MaxTool.MaxTemp
             // Serial sequence: open the port, drop stale input, wait up to ReadTimeout for one
             // byte from the controller, then send the command. The reply is handled in
             // sp_DataReceived.
-            Form1.code = codes;
+            Form1.code = "";
 
             try
             {
@@ -1477,6 +1478,7 @@ namespace MaxTool.MaxTemp
                 // discarded. On timeout the port is closed and the busy code cleared, so nothing
                 // else happens.
                 int temp = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("T2");
             }
             catch (TimeoutException)
@@ -1488,7 +1490,7 @@ namespace MaxTool.MaxTemp
 
         public void PortReceive(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
 
             try
             {
@@ -1513,6 +1515,7 @@ namespace MaxTool.MaxTemp
             try
             {
                 int temp = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("t2");
             }
             catch (TimeoutException)
@@ -1524,7 +1527,7 @@ namespace MaxTool.MaxTemp
 
         public void PortReceiveInfo(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
 
             try
             {
@@ -1549,6 +1552,7 @@ namespace MaxTool.MaxTemp
             try
             {
                 int temp = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("t3");
             }
             catch (TimeoutException)
@@ -1560,6 +1564,7 @@ namespace MaxTool.MaxTemp
 
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
+            if (System.Threading.Interlocked.Exchange(ref busy, 1) == 1) return;
             // This handler runs on the serial port's own thread. The longer timeout covers the
             // whole transfer, and sp_Disposed sets it back to 2000.
             sp.ReadTimeout = 10000; // aftelling stop bij het begin transfer
@@ -1584,7 +1589,7 @@ namespace MaxTool.MaxTemp
                         // the transfer with "No Lock".
                         if (sp.ReadByte() != 't')
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                             return;
                         }
@@ -1708,14 +1713,14 @@ namespace MaxTool.MaxTemp
                             Globals.glForm1.SetStatusBar(i + 24 + 32 + 168 + 168, 416, "Ontvangen");
                         }
 
-                        ReceiveOK(416);
+                        this.Invoke((MethodInvoker)delegate { ReceiveOK(416); });
                         sp.Close();
                         break;
 
                     case "T2":
                         if (sp.ReadByte() != 'T')
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                             return;
                         }
@@ -2031,7 +2036,7 @@ namespace MaxTool.MaxTemp
                     case "t3":
                         if (sp.ReadByte() != 't')
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                             return;
                         }
@@ -2061,19 +2066,23 @@ namespace MaxTool.MaxTemp
                         Globals.glForm1.SetStatusBar(4, 4, "Info");
                         // The port is closed before the display update, so the table fills only
                         // after the serial exchange has ended.
-                        ReceiveOK(4);
+                        BeginInvoke(new ViaThread(() => ReceiveOK(4)));
                         sp.Close();
 
-                        TempFromMaxTonen(infotemp1, infotemp2, infotemp3);
+                        BeginInvoke(new ViaThread(() => TempFromMaxTonen(infotemp1, infotemp2, infotemp3)));
                         break;
                 }
             }
             catch (TimeoutException ex)
             {
-                Globals.glForm1.StatusText.Text = "Time-out!";
+                Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "Time-out!"; });
                 MessageBox.Show(ex.Message + "\n\n", "MaxTool",
                                 MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 sp.Close();
+            }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref busy, 0);
             }
         }
 
@@ -2167,20 +2176,29 @@ namespace MaxTool.MaxTemp
             // Every reply lands at the start of LanInput, up to 32 bytes. Callers read the record
             // fields from index 0, so a reply is overwritten by the next call.
             client.BeginReceive(LanInput, 0, 32, SocketFlags.None, ReceiveCallback, state);
-            allDone.WaitOne();
+            if (!allDone.WaitOne(timeOut) || state.gelezen <= 0) return false;
             
             return true;
         }
 
         /// <summary>
-        /// Releases the waiting Receive only when at least one byte arrived. It also writes the 32
+        /// Releases the waiting Receive and stores the byte count. When bytes arrived it also writes the 32
         /// buffer bytes to the console as three-digit numbers, e.g. 7 becomes "007".
         /// </summary>
         private void ReceiveCallback(IAsyncResult ar)
         {
             var state = (StateObject) ar.AsyncState;
             Socket handler = state.workSocket;
-            int bytesRead = handler.EndReceive(ar);
+            int bytesRead;
+            try
+            {
+                bytesRead = handler.EndReceive(ar);
+            }
+            catch (Exception)
+            {
+                bytesRead = 0;
+            }
+            state.gelezen = bytesRead;
             if (bytesRead > 0)
             {
                 Console.WriteLine("");
@@ -2192,8 +2210,8 @@ namespace MaxTool.MaxTemp
                     Console.Write(Convert.ToString(LanInput[i] + 1000).Substring(1, 3) + " ");
                 }
                 Console.Write("   END");
-                allDone.Set();
             }
+            allDone.Set();
         }
 
         /// <summary>
@@ -2265,8 +2283,8 @@ namespace MaxTool.MaxTemp
         }
 
         /// <summary>
-        /// On any visibility change in COM mode the port handlers are detached and the port closed.
-        /// A later COM transfer on this instance then gets no DataReceived callback.
+        /// When the control is hidden or taken off the form in COM mode the port handlers are
+        /// detached and the port closed. They are attached again when the control is shown.
         /// </summary>
         private void TempUser_VisibleChanged(object sender, EventArgs e)
         {
@@ -2276,7 +2294,13 @@ namespace MaxTool.MaxTemp
                 {
                     sp.DataReceived -= sp_DataReceived;
                     sp.Disposed -= sp_Disposed;
-                    sp.Close();
+                    if (Visible && Parent != null)
+                    {
+                        sp.DataReceived += sp_DataReceived;
+                        sp.Disposed += sp_Disposed;
+                    }
+                    else
+                        sp.Close();
                 }
                 catch
                 {
@@ -2468,6 +2492,7 @@ namespace MaxTool.MaxTemp
             this.Size = new System.Drawing.Size(680, 516);
             this.Load += new System.EventHandler(this.TempUser_Load);
             this.VisibleChanged += new System.EventHandler(this.TempUser_VisibleChanged);
+            this.ParentChanged += new System.EventHandler(this.TempUser_VisibleChanged);
             this.tsStrip.ResumeLayout(false);
             this.tsStrip.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvOverzicht)).EndInit();
@@ -2482,6 +2507,7 @@ namespace MaxTool.MaxTemp
         private class StateObject //Data buffer for LAN Receive
         {
             public int teller;
+            public int gelezen;
             public Socket workSocket = null;
         }
 
