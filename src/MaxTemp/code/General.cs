@@ -125,7 +125,9 @@ namespace MaxTool.MaxTemp.code
         private void ReceiveCallback(IAsyncResult ar)
         {
             Socket s = (Socket)ar.AsyncState;
-            int received = s.EndReceive(ar);
+            int received;
+            try { received = s.EndReceive(ar); }
+            catch { return; }
             // A zero-byte read means the peer closed. It never sets the event, so Receive ends by
             // its timeout.
             if (received > 0)
@@ -154,17 +156,20 @@ namespace MaxTool.MaxTemp.code
 
         public void WriteStartCode(SerialPort poort, string code)
         {
-            // Opens the port and waits for one byte from the module before writing the code. On an
+            // Opens the port and waits for one byte from the module before writing the code. Form1.code
+            // is empty while it waits, so the receive handler leaves that byte alone. On an
             // open failure or a read timeout, Form1.code is emptied and the port is left closed.
             SerialPort sp = poort;
             byte c = 0;
+            string codes = Form1.code;
+            Form1.code = "";
             try { sp.Open(); }
             catch (System.IO.IOException fout) { MessageBox.Show(fout.Message); Form1.code = ""; return; }
             catch (System.UnauthorizedAccessException fout) { MessageBox.Show(fout.Message); sp.Close(); Form1.code = ""; return; }
             // Stale input is dropped so ReadByte waits for a byte sent after opening.
             sp.DiscardInBuffer();
             try
-            { c = (byte)sp.ReadByte(); sp.Write(code); }
+            { c = (byte)sp.ReadByte(); Form1.code = codes; sp.Write(code); }
             catch (System.TimeoutException) { Form1.code = ""; sp.Close(); }
         }
 
