@@ -14,6 +14,7 @@ namespace MaxTool.MaxTemp.code
     class groepReceiveSer : General
         {
         private SerialPort sp;
+        private int busy;
 
         public groepReceiveSer()
             : base(true)
@@ -37,6 +38,7 @@ namespace MaxTool.MaxTemp.code
 
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
             {
+            if (Interlocked.Exchange(ref busy, 1) == 1) return;
             // The full reply is 96 names of 16 bytes, so each read gets a longer timeout than the
             // initial 2000 ms.
             sp.ReadTimeout=10000;
@@ -54,7 +56,7 @@ namespace MaxTool.MaxTemp.code
                         // ends the session.
                         if (sp.ReadByte() != 'n')
                             {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                             return;
                             }
@@ -94,11 +96,15 @@ namespace MaxTool.MaxTemp.code
                 }
             catch (TimeoutException ex)
                 {
-                Globals.glForm1.StatusText.Text = "Time-out!";
+                Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "Time-out!"; });
                 MessageBox.Show(ex.Message + "\n\n", "MaxTool", 
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 ReceiveNOK();
                 sp.Close();
+                }
+            finally
+                {
+                Interlocked.Exchange(ref busy, 0);
                 }
                
 
