@@ -13,6 +13,9 @@ namespace MaxTool.MaxTemp.code
     class groepSendSer : General
     {
         SerialPort sp;
+        private int busy;
+        System.Threading.Timer startTimer;
+        int replied;
 
         public groepSendSer()
             : base(true)
@@ -30,11 +33,22 @@ namespace MaxTool.MaxTemp.code
             sp.DataReceived += new SerialDataReceivedEventHandler(sp_DataReceived);
             sp.Disposed += new EventHandler(sp_Disposed);
             sp.ReadTimeout = 2000;
+            replied = 0;
             base.WriteStartCode(sp,"N3");
+            startTimer = new System.Threading.Timer(StartCodeTimeout, sp, sp.ReadTimeout, Timeout.Infinite);
+        }
+
+        private void StartCodeTimeout(object state)
+        {
+            if (Interlocked.CompareExchange(ref replied, 2, 0) == 0)
+                ((SerialPort)state).Close();
         }
 
         void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
+            if (Interlocked.Exchange(ref replied, 1) == 2)
+                return;
+            if (System.Threading.Interlocked.Exchange(ref busy, 1) == 1) return;
             // Once the first reply has arrived, each read waits up to 10 s instead of 2 s.
             sp.ReadTimeout = 10000;
             
@@ -121,7 +135,7 @@ namespace MaxTool.MaxTemp.code
                         {
                             // Without an 'N' reply nothing is sent, and the pending flag is left
                             // as it was.
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                         }
                         break;
@@ -129,10 +143,14 @@ namespace MaxTool.MaxTemp.code
             }
             catch (TimeoutException errT)
             {
-                Globals.glForm1.StatusText.Text = "Time-out!";
+                Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "Time-out!"; });
                 MessageBox.Show(errT.Message + "\n\n", "MaxTool", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 SendNOK();
                 sp.Close();
+            }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref busy, 0);
             }
         }
 
