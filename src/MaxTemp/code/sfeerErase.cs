@@ -32,7 +32,7 @@ namespace MaxTool.MaxTemp.code
                     return;
                 }
 
-                if (i == 39) RegelWissen(i);
+                if (i == 95) RegelWissen(i);
             }
         }
 
