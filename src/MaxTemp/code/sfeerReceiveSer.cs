@@ -9,6 +9,7 @@ namespace MaxTool.MaxTemp.code
     class sfeerReceiveSer : General
     {
         System.IO.Ports.SerialPort sp;
+        private int busy;
         public sfeerReceiveSer()
             : base(true)
         {
@@ -28,15 +29,16 @@ namespace MaxTool.MaxTemp.code
             sp.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(sp_DataReceived); // eventhandeler
             sp.Disposed += new EventHandler(sp_Disposed);
             sp.ReadTimeout = 2000;                                                                  // 2 sec Timeout
-            WriteStartCode(sp, "t4");
-            // Reset comes after the start code is written, so a reply handled and closed before
-            // this line would have its Set cleared and the wait would hang.
+            // Reset comes before the start code is written, so a port that WriteStartCode closes
+            // when no byte arrives still releases the wait.
             allDone.Reset();
+            WriteStartCode(sp, "t4");
             allDone.WaitOne();
         }
 
         void sp_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
+            if (System.Threading.Interlocked.Exchange(ref busy, 1) == 1) return;
             // The 2 second timeout covers the lock reply; the 96 scene block gets 10 seconds per
             // read.
             sp.ReadTimeout = 10000;
@@ -90,6 +92,10 @@ namespace MaxTool.MaxTemp.code
                 System.Windows.Forms.MessageBox.Show(te.Message + "\n\n", "MaxTool", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 ReceiveNOK();
                 sp.Close();
+            }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref busy, 0);
             }
         }
 
