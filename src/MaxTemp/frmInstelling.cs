@@ -347,6 +347,22 @@ namespace MaxTool.MaxTemp
             Form1.TempTempVars[Ruimte * 7 + dg].T6 = Form1.TempTempVars[Ruimte * 7 + Dag].T6;
             wijzig = 1;
         }
+        private void ZetBereik(DateTimePicker dp, DateTime min, DateTime max)
+        {
+            dp.MinDate = Convert.ToDateTime("00:00");
+            dp.MaxDate = Convert.ToDateTime("23:59");
+            dp.MinDate = min;
+            if (max > min) dp.MaxDate = max;
+        }
+        private void ZetWaarde(DateTimePicker dp, DateTime waarde)
+        {
+            if (waarde < dp.MinDate || waarde > dp.MaxDate)
+            {
+                dp.MinDate = Convert.ToDateTime("00:00");
+                dp.MaxDate = Convert.ToDateTime("23:59");
+            }
+            dp.Value = waarde;
+        }
         private void num1_ValueChanged(object sender, EventArgs e)
         {
             // Skipped while VulGegevens loads. Otherwise each change is written straight into
@@ -358,15 +374,17 @@ namespace MaxTool.MaxTemp
                 int temp = Convert.ToInt16(((DateTimePicker)sender).Tag);
                 // A start time may lie between the previous period's start and its own end. The
                 // last start may go up to 23:59.
-                if (temp == 0) Num1[temp].MinDate = Convert.ToDateTime("00:00");
-                if (temp == 1 || temp == 2 || temp == 3 || temp == 4 || temp == 5) Num1[temp].MinDate = Num1[temp - 1].Value;
-                if (temp == 0 || temp == 1 || temp == 2 || temp == 3 || temp == 4) Num1[temp].MaxDate = Num2[temp].Value;
-                if (temp == 5) Num1[temp].MaxDate = Convert.ToDateTime("23:59");
+                DateTime min = Num1[temp].MinDate, max = Num1[temp].MaxDate;
+                if (temp == 0) min = Convert.ToDateTime("00:00");
+                if (temp == 1 || temp == 2 || temp == 3 || temp == 4 || temp == 5) min = Num1[temp - 1].Value;
+                if (temp == 0 || temp == 1 || temp == 2 || temp == 3 || temp == 4) max = Num2[temp].Value;
+                if (temp == 5) max = Convert.ToDateTime("23:59");
+                ZetBereik(Num1[temp], min, max);
                 // The new start becomes the end of the previous period, and for period 0 the end
                 // of period 5. That raises num2_ValueChanged for the picker. It writes the same
                 // time back, so the chain stops because the value no longer changes.
-                if (temp == 0) Num2[5].Value = Num1[temp].Value;
-                if (temp != 0) Num2[temp - 1].Value = Num1[temp].Value;
+                if (temp == 0) ZetWaarde(Num2[5], Num1[temp].Value);
+                if (temp != 0) ZetWaarde(Num2[temp - 1], Num1[temp].Value);
                 // Text uses the "HH:mm" format, so characters 0–1 hold the hour and 3–4 the
                 // minutes. For example, "07:30" gives 7 and 30.
                 if (temp == 0)
@@ -413,15 +431,17 @@ namespace MaxTool.MaxTemp
                 int temp = Convert.ToInt16(((DateTimePicker)sender).Tag);
                 // An end time may lie between its own start and the next period's end. The last
                 // period's end (5) wraps, running from 00:00 to the end of period 0.
-                if (temp == 5) Num2[temp].MinDate = Convert.ToDateTime("00:00");
-                if (temp == 0 || temp == 1 || temp == 2 || temp == 3 || temp == 4) Num2[temp].MinDate = Num1[temp].Value;
-                if (temp == 0 || temp == 1 || temp == 2 || temp == 3) Num2[temp].MaxDate = Num2[temp + 1].Value;
-                if (temp == 4) Num2[temp].MaxDate = Convert.ToDateTime("23:59");
-                if (temp == 5) Num2[temp].MaxDate = Num2[0].Value;
+                DateTime min = Num2[temp].MinDate, max = Num2[temp].MaxDate;
+                if (temp == 5) min = Convert.ToDateTime("00:00");
+                if (temp == 0 || temp == 1 || temp == 2 || temp == 3 || temp == 4) min = Num1[temp].Value;
+                if (temp == 0 || temp == 1 || temp == 2 || temp == 3) max = Num2[temp + 1].Value;
+                if (temp == 4) max = Convert.ToDateTime("23:59");
+                if (temp == 5) max = Num2[0].Value;
+                ZetBereik(Num2[temp], min, max);
                 // The end of period n is the same time as the start of period n+1. It is stored in
                 // P(n+2), and the end of period 5 in P1.
-                if (temp != 5) Num1[temp + 1].Value = Num2[temp].Value;
-                if (temp == 5) Num1[0].Value = Num2[temp].Value;
+                if (temp != 5) ZetWaarde(Num1[temp + 1], Num2[temp].Value);
+                if (temp == 5) ZetWaarde(Num1[0], Num2[temp].Value);
                 if (temp == 0)
                 {
                     Form1.TempPeriodesVars[Ruimte*7+Dag].P2h = Convert.ToByte((Num2[temp].Text).Substring(0, 2));
