@@ -71,7 +71,7 @@ namespace MaxTool.MaxTemp
                 cmbPomp.Items.Add("Pomp 3");
                 cmbPomp.Items.Add("-");
             }
-            if (Form1.SettingsVars[0].Taal == 2)
+            else
             {
                 cmbPomp.Items.Add("Pompe 1");
                 cmbPomp.Items.Add("Pompe 2");
