@@ -32,8 +32,7 @@ namespace MaxTool.MaxTemp
        public frmPompen()
         {
             InitializeComponent();
-            // Taal 1 selects Dutch and 2 French. Any other value keeps the texts set in
-            // InitializeComponent.
+            // Taal 1 selects Dutch. Any other value gives French, as in the main window.
             if (Form1.SettingsVars[0].Taal == 1)
             {
                 this.btnCancel.Text = "Annuleren";
@@ -48,7 +47,7 @@ namespace MaxTool.MaxTemp
                 this.lblGroepP3.Text = "Groep:";
                 this.lblUitgangP3.Text = "Uitgang:";
             }
-            if (Form1.SettingsVars[0].Taal == 2)
+            else
             {
                 this.btnCancel.Text = "Annuler";
                 this.Text = "Pompes";
