@@ -89,20 +89,23 @@ namespace MaxTool.Simulatiemodule
         private void btnOK_Click(object sender, EventArgs e)
         {
             //startadress setten voor weg te schrijven
-            int subadr = 0;
+            int subadr = -1;
 
             //Vul de table in
             for (int n = 0; n < 25; n++)
             {
                 // Pairs sit at bytes 135+2n and 136+2n for n 0..24; n = 3 uses 141 and 142. The
-                // first pair whose address byte is 42 is taken. If none is, subadr stays 0 and
-                // pair 0 is overwritten.
+                // first pair whose address byte is 42 is taken. If none is, subadr stays -1 and
+                // nothing is written.
                 if (Form1.ModGegevens[simu_adres, 135 + (n * 2)] == 42)
                 {
                     subadr = n;
                     break;
                 }
             }
+
+            if (subadr < 0)
+                return;
 
             //Schrijf in de array
             Form1.ModGegevens[simu_adres, 135 + (subadr * 2)] = Convert.ToByte(adres);
