@@ -18,7 +18,7 @@ namespace MaxTool
         /// </summary>
         private int Change = 0;
 
-        private static int[] CmbRuimteAdres = new int[24];
+        private static int[] CmbRuimteAdres = new int[216];
 
         public void MakeTempTabel()
         {
@@ -270,17 +270,17 @@ namespace MaxTool
 
             cmbTempRuimte.Items.Clear();
             // There are 12 outputs per module, so i/12 is the module address. Only groups 40 to 59
-            // count, and the output at position 8 in each module is skipped.
+            // count, and the outputs at positions 8 to 11 in each module are skipped.
             for (int i = 0; i < 216; i++)
             {
                 if ((Form1.UitgangVars[i].Groep >= 40) && (Form1.UitgangVars[i].Groep < 60))
                 {
                     if ((i!=8) && (i!=20) && (i!=32) && (i!=44)&& (i!=56) && (i!=68) && (i!=80) && (i!=92) && (i!=104) 
-                        && (i!=116) && (i!=128) && (i!=140) && (i!=152) && (i!=164) && (i!=176) && (i!=188) && (i!=200) && (i!=212))
+                        && (i!=116) && (i!=128) && (i!=140) && (i!=152) && (i!=164) && (i!=176) && (i!=188) && (i!=200) && (i!=212) && (i % 12 < 8))
                     {
                         cmbTempRuimte.Items.Add(Form1.UitgangVars[i].Omschrijving);
-                        // Combo index q maps to a module address here. The array holds at most 24
-                        // rooms.
+                        // Combo index q maps to a module address here. The array holds one slot per
+                        // output.
                         CmbRuimteAdres[q] = i / 12;
                         q++;
                     }
@@ -399,6 +399,10 @@ namespace MaxTool
             Change = 1;
             for (int i = 0; i < 6; i++)
             {
+                Num1[i].MinDate = DateTimePicker.MinimumDateTime;
+                Num1[i].MaxDate = DateTimePicker.MaximumDateTime;
+                Num2[i].MinDate = DateTimePicker.MinimumDateTime;
+                Num2[i].MaxDate = DateTimePicker.MaximumDateTime;
                 // Times use 12 bytes per day, as hour and minute for each of the six periods, in
                 // an 84-byte block per room that starts at offset 4. For example, room 2, day 3,
                 // period 1 puts the hour at 2*84+4+1*2+3*12 = 210 and the minute at 211.
