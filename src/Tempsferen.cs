@@ -75,11 +75,12 @@ namespace MaxTool
                             // aan diet item ook de nodes toevoegen
                             if (Form1.UitgangVars[(adres * 12) + uitgang].Groep == 255) item.Nodes.Add(@"-");
                             else item.Nodes.Add(Form1.GroepTypeVars[Form1.UitgangVars[(adres * 12) + uitgang].Groep].Groep);
-                            // Nodes are only added when adres is below 18; for any other address
-                            // the node at aantalnodes does not exist when its cells are set here.
+                            // Output details are only filled in when adres is below 18; any other
+                            // address gets a bare "-" node.
                             item.Nodes[aantalnodes].SetCellText(1, Form1.UitgangVars[(adres * 12) + uitgang].Omschrijving);
                             item.Nodes[aantalnodes].SetCellText(2, VulActie(x, adres));
                         }
+                        else item.Nodes.Add(@"-");
 
                         // de tijd en eventuele variabelen
                         item.Nodes[aantalnodes].SetCellText(3, Convert.ToString(Convert.ToInt16(Form1.TempsferenVars[x].Min) * 5));
