@@ -15,6 +15,7 @@ namespace MaxTool
     {
         public int setupmode;
         private SerialPort sp;
+        private int busy;
         private TouchSetup touchsetupform = new TouchSetup();
         private TouchSetupB touchsetupbform = new TouchSetupB();
         private Dbi.WinControl.Button.dbiButton[] myButtons = new Dbi.WinControl.Button.dbiButton[8];
@@ -268,11 +269,13 @@ namespace MaxTool
 
         private void lplus_MouseUp(object sender, MouseEventArgs e)
         {
-            knop = Convert.ToInt16(((Dbi.WinControl.Button.dbiButton)sender).Tag);
             // && binds tighter than ||. A press is therefore taken only when no exchange runs
             // (code "" or the pending marker "-") and a list and an item are selected. knop is set
-            // before the check and is shared with the send timer and the temperature display.
+            // only after the check, as it is shared with the send timer and the temperature display.
             if (Form1.code != "" && Form1.code != "-" || list == -1 || item == -1) return;
+            if (tmrSendCode.Enabled && Convert.ToInt16(((Dbi.WinControl.Button.dbiButton)sender).Tag) != knop) tmrSendCode_Tick(sender, e);
+            if (Form1.code != "" && Form1.code != "-") return;
+            knop = Convert.ToInt16(((Dbi.WinControl.Button.dbiButton)sender).Tag);
             Form1.code = "-";
             TouchTypeKnop = 1;
             // Ranges per slider type: 1 dims 0..100 in steps of 10, 2 sets 5..41 °C in steps of 1,
@@ -311,6 +314,7 @@ namespace MaxTool
                 // 3..10.
                 lblVal[knop].Text = Val[knop] + " - " + Form1.ArtSoundVars[Val[knop] + 3].Name;
             }
+            if (!tmrSendCode.Enabled) StatusDefault();
             lblVal[knop].ForeColor = Color.Red;
         }
 
@@ -320,8 +324,10 @@ namespace MaxTool
 
         private void lmin_MouseUp(object sender, MouseEventArgs e)
         {
-            knop = Convert.ToInt16(((Dbi.WinControl.Button.dbiButton)sender).Tag);
             if (Form1.code != "" && Form1.code != "-" || list == -1 || item == -1) return;
+            if (tmrSendCode.Enabled && Convert.ToInt16(((Dbi.WinControl.Button.dbiButton)sender).Tag) != knop) tmrSendCode_Tick(sender, e);
+            if (Form1.code != "" && Form1.code != "-") return;
+            knop = Convert.ToInt16(((Dbi.WinControl.Button.dbiButton)sender).Tag);
             Form1.code = "-";
             TouchTypeKnop = 1;
             // The lower limits mirror lplus_MouseUp: dim stops at 0, temperature at 5, volume at 0
@@ -354,6 +360,7 @@ namespace MaxTool
                 Val[knop]--;
                 lblVal[knop].Text = Val[knop] + " - " + Form1.ArtSoundVars[Val[knop] + 3].Name;
             }
+            if (!tmrSendCode.Enabled) StatusDefault();
             lblVal[knop].ForeColor = Color.Red;
         }
 
@@ -1003,8 +1010,8 @@ namespace MaxTool
         //***********************Verstuur de code****************************************
         private void tmrSendCode_Tick(object sender, EventArgs e)
         {
-            // Fires once, a second after the last slider press, and sends the value of the button
-            // in knop.
+            // Fires once, a second after the last slider press (or is called at once when another
+            // button's slider is pressed), and sends the value of the button in knop.
             tmrSendCode.Enabled = false;
             //-------tcp-----
             Form1.code = "C1";
@@ -1248,7 +1255,7 @@ namespace MaxTool
         //***********************Verstuur de temp opvraag via port****************************************
         public void PortTemp(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             try
             {
                 sp.Open();
@@ -1275,6 +1282,7 @@ namespace MaxTool
             try
             {
                 int b = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("t1");
             }
             catch (TimeoutException)
@@ -1286,7 +1294,7 @@ namespace MaxTool
         //***********************Verstuur de actie via port****************************************
         public void PortActie(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             try
             {
                 sp.Open();
@@ -1308,6 +1316,7 @@ namespace MaxTool
             try
             {
                 int b = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("C1");
             }
             catch (TimeoutException)
@@ -1319,6 +1328,7 @@ namespace MaxTool
         //***********************SP_DATARECEIVED*****************************
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
+            if (System.Threading.Interlocked.Exchange(ref busy, 1) == 1) return;
             // DataReceived runs on a worker thread. The longer 10 s timeout covers the device's
             // reply here, and sp_Disposed sets it back to 2 s when the port closes.
             sp.ReadTimeout = 10000;
@@ -1376,6 +1386,10 @@ namespace MaxTool
                               MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 sp.Close();
             }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref busy, 0);
+            }
         }
 
         /// <summary>
@@ -1391,7 +1405,7 @@ namespace MaxTool
         }
 
         /// <summary>
-        /// The result is always true. The reply lands in LanInput, at most 32 bytes.
+        /// The result is false when no reply arrives within timeOut ms. The reply lands in LanInput, at most 32 bytes.
         /// </summary>
         private bool Receive(int timeOut, int t) //state
         {
@@ -1401,8 +1415,7 @@ namespace MaxTool
             allDone.Reset();
             // Begin receiving the data from the remote device.
             client.BeginReceive(LanInput, 0, 32, 0, new AsyncCallback(ReceiveCallback), state);
-            allDone.WaitOne();
-            return true;
+            return allDone.WaitOne(timeOut);
         }
         private void ReceiveCallback(IAsyncResult ar)
         {
@@ -1411,7 +1424,8 @@ namespace MaxTool
             Socket client = state.workSocket;
             
             // Read data from the remote device.
-            int bytesRead = client.EndReceive(ar);
+            int bytesRead = 0;
+            try { bytesRead = client.EndReceive(ar); } catch { }
             
             if (bytesRead > 0)
             {
