@@ -830,6 +830,7 @@ namespace MaxTool
 
         private void tbKnopTekst_KeyUp(object sender, KeyEventArgs e)
         {
+            if (KnopX == 99) return;
             Form1.TouchVars[(ListX * 32 + ItemX * 8 + KnopX)].Text = tbKnopTekst.Text;
         }
 
@@ -1902,7 +1903,7 @@ namespace MaxTool
 
                     }
 
-                    if (x == 2)
+                    if (x == 2 && KnopX != 99)
                     {
                         try
                         {
