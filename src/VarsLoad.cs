@@ -444,7 +444,7 @@ namespace MaxTool
         }
 
         /// <summary>
-        /// The 511 rows here are required by SferenVarsControle, which indexes exactly 0..510.
+        /// The 511 rows here match SferenVarsControle, which checks rows 0..510.
         /// </summary>
         void LoadSferenVarsDefault()
         {
@@ -475,7 +475,7 @@ namespace MaxTool
         }
 
         /// <summary>
-        /// The 255 rows here are required by ProgVarsControle, which indexes exactly 0..254. Both
+        /// The 255 rows here match ProgVarsControle, which checks rows 0..254. Both
         /// hour fields start at 25.
         /// </summary>
         void LoadProgVarsDefault()
@@ -525,7 +525,7 @@ namespace MaxTool
         }
 
         /// <summary>
-        /// The 40 rows here are required by TempsferenVarsControle.
+        /// The 40 rows here match TempsferenVarsControle.
         /// </summary>
         void LoadTempsferenVarsDefault()
         {
@@ -919,7 +919,7 @@ namespace MaxTool
         }
 
         /// <summary>
-        /// The 96 rows here are required by MaxTempsferenVarsControle.
+        /// The 96 rows here match MaxTempsferenVarsControle.
         /// </summary>
         void LoadMaxTempsferenVarsDefault()
         {
@@ -1208,8 +1208,8 @@ namespace MaxTool
                 if (taal == 1) System.Windows.Forms.MessageBox.Show("Bestand 'sferen.xml' is corrupt !", "Max-Tool", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 if (taal == 2) System.Windows.Forms.MessageBox.Show("Fichier 'sferen.xml' est corrupte !", "Max-Tool", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             }
-            // Runs even when the file was missing or corrupt. It therefore needs SferenVars to
-            // still hold at least 511 rows.
+            // Runs even when the file was missing or corrupt. It checks at most the first 511
+            // rows that SferenVars holds.
             SferenVarsControle();
         }
 
@@ -1272,7 +1272,7 @@ namespace MaxTool
                 if (taal == 1) System.Windows.Forms.MessageBox.Show("Bestand 'prog.xml' is corrupt !", "Max-Tool", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 if (taal == 2) System.Windows.Forms.MessageBox.Show("Fichier 'prog.xml' est corrupte !", "Max-Tool", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             }
-            // Needs ProgVars to hold at least 255 rows.
+            // Checks at most the first 255 rows that ProgVars holds.
             ProgVarsControle();
         }
 
@@ -1309,7 +1309,7 @@ namespace MaxTool
                 if (taal == 1) System.Windows.Forms.MessageBox.Show("Bestand 'tempsferen.xml' is corrupt !", "Max-Tool", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 if (taal == 2) System.Windows.Forms.MessageBox.Show("Fichier 'tempsferen.xml' est corrupte !", "Max-Tool", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             }
-            // Needs TempsferenVars to hold at least 40 rows.
+            // Checks at most the first 40 rows that TempsferenVars holds.
             TempsferenVarsControle();
         }
 
@@ -1982,53 +1982,52 @@ namespace MaxTool
                 if (taal == 1) System.Windows.Forms.MessageBox.Show("Bestand 'maxtempsferen.xml' is corrupt !", "Max-Tool", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 if (taal == 2) System.Windows.Forms.MessageBox.Show("Fichier 'maxtempsferen.xml' est corrupte !", "Max-Tool", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             }
-            // Needs MaxTempsferenVars to hold at least 96 rows.
+            // Checks at most the first 96 rows that MaxTempsferenVars holds.
             MaxTempsferenVarsControle();
         }
         #endregion
 
         /// <summary>
         /// For every used scene (Nr not 255), resets field _16 to 0. Rows with Nr 255 keep their
-        /// _16 value. Indexes rows 0 to 510 directly, so fewer rows throws
-        /// ArgumentOutOfRangeException.
+        /// _16 value. Checks rows 0 to 510, stopping early when the table holds fewer rows.
         /// </summary>
         public void SferenVarsControle()
         {
-            for (int i = 0; i < 511; i++)
+            for (int i = 0; i < 511 && i < Form1.SferenVars.Count; i++)
             {
                 if (Form1.SferenVars[i].Nr != 255)Form1.SferenVars[i]._16 = 0;
             }
         }
 
         /// <summary>
-        /// For every used temperature scene (Nr not 255), resets _6 to 0. Indexes rows 0 to 39
-        /// directly.
+        /// For every used temperature scene (Nr not 255), resets _6 to 0. Checks rows 0 to 39
+        /// that exist.
         /// </summary>
         public void TempsferenVarsControle()
         {
-            for (int i = 0; i < 40; i++)
+            for (int i = 0; i < 40 && i < Form1.TempsferenVars.Count; i++)
             {
                 if (Form1.TempsferenVars[i].Nr != 255) Form1.TempsferenVars[i]._6 = 0;
             }
         }
 
         /// <summary>
-        /// For every used row (Nr not 255), resets _8 to 0. Indexes rows 0 to 95 directly.
+        /// For every used row (Nr not 255), resets _8 to 0. Checks rows 0 to 95 that exist.
         /// </summary>
         public void MaxTempsferenVarsControle()
         {
-            for (int i = 0; i < 96; i++)
+            for (int i = 0; i < 96 && i < Form1.MaxTempsferenVars.Count; i++)
             {
                 if (Form1.MaxTempsferenVars[i].Nr != 255) Form1.MaxTempsferenVars[i]._8 = 0;
             }
         }
 
         /// <summary>
-        /// For every used program (Nr not 255), resets _32 to 0. Indexes rows 0 to 254 directly.
+        /// For every used program (Nr not 255), resets _32 to 0. Checks rows 0 to 254 that exist.
         /// </summary>
         public void ProgVarsControle()
         {
-            for (int i = 0; i < 255; i++)
+            for (int i = 0; i < 255 && i < Form1.ProgVars.Count; i++)
             {
                 if (Form1.ProgVars[i].Nr != 255) Form1.ProgVars[i]._32 = 0;
             }
