@@ -100,18 +100,18 @@ namespace MaxTool.XML
                     button.Add(filter5);
                     buttons.Add(button);
 
-                    // The in-memory entry uses 35 for every field, so for this button the list
-                    // does not match the XML written above.
+                    // This in-memory entry matches the values written to the XML element
+                    // above.
                     DrukknopVar obj = new DrukknopVar()
                     {
-                        Adres = 35,
-                        Uitgang = 35,
-                        Actie = 35,
-                        _4 = 35,
-                        _5 = 35,
-                        _6 =35,
-                        _7 = 35,
-                        _8 = 35
+                        Adres = 42,
+                        Uitgang = 23,
+                        Actie = 23,
+                        _4 = 42,
+                        _5 = 42,
+                        _6 = 42,
+                        _7 = 42,
+                        _8 = 42
                     };
 
                     Form1.DrukknopVars.Add(obj);
