@@ -14,7 +14,7 @@ namespace MaxTool.XML
         public static void CreateDallasButtonXml()
         {
             // This list is emptied before the loop begins.
-            Form1.DrukknopVars.Clear();
+            Form1.DallasButtonVars.Clear();
             XElement doc = new XElement("dallasbutton");
             doc.Add(new XAttribute("version","1.0"));
             // Exactly 256 entries are written, with loop indexes 0 to 255.
