@@ -8,7 +8,7 @@ namespace MaxTool.XML
 	{
 		public static void CreateZallanixXml()
 		{
-			Form1.DrukknopVars.Clear();
+			Form1.ZallanixVars.Clear();
 			var xmlx = new System.Xml.Linq.XElement("zallanix"); ;
 			xmlx.Add(new System.Xml.Linq.XAttribute("version", "1.0"));
 			int teller = 0;
