@@ -80,6 +80,8 @@ namespace MaxTool
             rbTempTempVars.Checked = false;
             rbTempOmsVars.Checked = false;
             rbMaxTempsferenVars.Checked = false;
+            rbTSVars.Checked = false;
+            rbTempDivVars.Checked = false;
         }
 
         /// <summary>
