@@ -1053,7 +1053,7 @@ namespace MaxTool
             if (code != "") return;
             txtReceive.Text = "";
             txtSend.Text = "";
-            code = "D9";
+            code = "";
             try
             {
                 // If the open fails, code is cleared so other commands are not left blocked.
@@ -1081,6 +1081,7 @@ namespace MaxTool
                 // within the port's timeout, the exchange is dropped, the port is closed and code
                 // is cleared.
                 int first_byte = sp.ReadByte();
+                code = "D9";
                 sp.Write("D9");
             }
             catch (TimeoutException)
@@ -1095,7 +1096,7 @@ namespace MaxTool
             if (code != "") return;
             txtReceive.Text = "";
             txtSend.Text = "";
-            code = "d9";
+            code = "";
             try
             {
                 sp.Open();
@@ -1119,6 +1120,7 @@ namespace MaxTool
                 // This is the same handshake as the write: wait for one byte, then send the
                 // command. A timeout frees the port and clears code.
                 int first_byte = sp.ReadByte();
+                code = "d9";
                 sp.Write("d9");
             }
             catch (TimeoutException)

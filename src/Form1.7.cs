@@ -12,8 +12,10 @@ namespace MaxTool
 {
 	public partial class Form1 : System.Windows.Forms.Form
 	{
+		private int busy;
 		public void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
 		{
+			if (System.Threading.Interlocked.Exchange(ref busy, 1) == 1) return;
 			// The controller can take a while to answer, so reads here wait up to 10 s;
 			// sp_Disposed drops this back to 2 s once the port is closed.
 			sp.ReadTimeout = 10000;
@@ -31,7 +33,7 @@ namespace MaxTool
 						// other reply aborts before anything is read.
 						if (sp.ReadByte() != 100)
 						{
-							StatusText.Text = "No Lock";
+							this.Invoke((MethodInvoker)delegate { StatusText.Text = "No Lock"; });
 							sp.Close();
 							break;
 						}
@@ -61,7 +63,7 @@ namespace MaxTool
 							ZallanixVars[x].Actie = Converteer(Convert.ToByte(sp.ReadByte()));
 							SetStatusBar(x * 4 + 3, 256, "Ontvangen");
 						}
-						StatusText.Text = "OK !";
+						this.Invoke((MethodInvoker)delegate { StatusText.Text = "OK !"; });
 						sp.Close();
 						break;
 					#endregion
@@ -70,7 +72,7 @@ namespace MaxTool
 						ReceiveMessage(Convert.ToChar(message).ToString());
 						if (sp.ReadByte() != 68)
 						{
-							StatusText.Text = "No Lock";
+							this.Invoke((MethodInvoker)delegate { StatusText.Text = "No Lock"; });
 							sp.Close();
 							break;
 						}
@@ -135,10 +137,14 @@ namespace MaxTool
 			}
 			catch (System.TimeoutException ex)
 			{
-				StatusText.Text = "Time-out!";
+				this.Invoke((MethodInvoker)delegate { StatusText.Text = "Time-out!"; });
 				MessageBox.Show(ex.Message + "\n\n", "MaxTool", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				sp.Close();
 				return;
+			}
+			finally
+			{
+				System.Threading.Interlocked.Exchange(ref busy, 0);
 			}
 		}
 		/// <summary>

@@ -14,6 +14,7 @@ namespace MaxTool.Com
     class ActieTemp : General
     {
         private SerialPort sp;
+        private int busy;
         private System.Windows.Forms.Timer tim = new System.Windows.Forms.Timer();
 
         /// <summary>
@@ -116,7 +117,7 @@ namespace MaxTool.Com
         public void PortOpvragen(string codes)
         {
             // Datatransfer Interface -> Pc
-            Form1.code = codes;            
+            Form1.code = "";            
 
             try
             {
@@ -141,6 +142,7 @@ namespace MaxTool.Com
             try
             {
                 int confirm = sp.ReadByte();
+                Form1.code = codes;
                 sp.Write("t1");
             }
             catch (TimeoutException)
@@ -153,6 +155,7 @@ namespace MaxTool.Com
 
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
+            if (System.Threading.Interlocked.Exchange(ref busy, 1) == 1) return;
             sp.ReadTimeout = 10000;
             Globals.glForm1.MousePointer("Waitcursor");
             try
@@ -168,7 +171,7 @@ namespace MaxTool.Com
                             // 116 is 't', the echo of the request; anything else closes the port.
                             if (sp.ReadByte() != 116)
                             {
-                                Globals.glForm1.StatusText.Text = "No Lock";
+                                Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                                 sp.Close();
                                 return;
                             }
@@ -192,10 +195,14 @@ namespace MaxTool.Com
             }
             catch (TimeoutException err)
             {
-                Globals.glForm1.StatusText.Text = "Time-out!";
+                Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "Time-out!"; });
                 MessageBox.Show(err.Message + "\n\n", "MaxTool",
                 MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 sp.Close();
+            }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref busy, 0);
             }
         }
 

@@ -11,6 +11,7 @@ namespace MaxTool.Com
     class Tempsferen : General
     {
         private SerialPort sp;
+        private int busy;
 
         public Tempsferen(SerialPort poort)
             : base(poort, true)				// RS232Connect
@@ -180,7 +181,7 @@ namespace MaxTool.Com
         /// </summary>
         public void PortSend(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             
 			try
 				{
@@ -209,6 +210,7 @@ namespace MaxTool.Com
 				// Blocks for one byte before the command is written; with no byte within
 				// ReadTimeout the request is cancelled and the port closed.
 				int message = sp.ReadByte();        // for Test
+				Form1.code = codes;
 				sp.Write("T0");
 				}
 			catch (TimeoutException)
@@ -220,7 +222,7 @@ namespace MaxTool.Com
 
         public void PortReceive(string codes)
         {
-            Form1.code = codes;
+            Form1.code = "";
             
 			try
 				{
@@ -245,6 +247,7 @@ namespace MaxTool.Com
 			try
 				{
 				int message = sp.ReadByte();        // for Test
+				Form1.code = codes;
 				sp.Write("t0");
 				}
 			catch (TimeoutException)
@@ -261,6 +264,7 @@ namespace MaxTool.Com
         /// </summary>
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
 			{
+			if (System.Threading.Interlocked.Exchange(ref busy, 1) == 1) return;
 			// Longer timeout for the whole transfer; sp_Disposed restores 2000.
 			sp.ReadTimeout = 10000;		// 10 Sec.
 			Globals.glForm1.MousePointer("Waitcursor");
@@ -278,7 +282,7 @@ namespace MaxTool.Com
                         {
                             if (sp.ReadByte() != 116)
                             {
-                                Globals.glForm1.StatusText.Text = "No Lock";
+                                Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                                 sp.Close();
                                 return;
                             }
@@ -318,7 +322,7 @@ namespace MaxTool.Com
 				    {
 					    if (sp.ReadByte() != 84)
 						    {
-						    Globals.glForm1.StatusText.Text = "No Lock";
+						    Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
 						    sp.Close();
 						    return;
 						    }
@@ -383,9 +387,13 @@ namespace MaxTool.Com
 				}
 			catch (TimeoutException timeouterror)
 				{
-				Globals.glForm1.StatusText.Text = "Time-out!";
+				Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "Time-out!"; });
                     MessageBox.Show(timeouterror.Message + "\n\n", "MaxTool", MessageBoxButtons.OK, MessageBoxIcon.Error);		
 				sp.Close();
+				}
+			finally
+				{
+				System.Threading.Interlocked.Exchange(ref busy, 0);
 				}
 			}
 

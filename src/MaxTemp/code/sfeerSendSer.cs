@@ -14,6 +14,7 @@ namespace MaxTool.MaxTemp.code
     class sfeerSendSer:General
     {
         SerialPort sp;
+        private int busy;
         public sfeerSendSer()
             : base(true)
         {
@@ -30,12 +31,12 @@ namespace MaxTool.MaxTemp.code
             sp.Disposed += new EventHandler(sp_Disposed);
             sp.ReadTimeout = 2000;
 
+            // Blocks the calling thread until sp_Disposed sets allDone; if the port is never
+            // disposed, this call never returns. Reset comes first, so a port that WriteStartCode
+            // closes when no byte arrives still releases the wait.
+            allDone.Reset();
             // Only the start code goes out here; the transfer itself runs in the "T4" branch below.
             WriteStartCode(sp, "T4");
-
-            // Blocks the calling thread until sp_Disposed sets allDone; if the port is never
-            // disposed, this call never returns.
-            allDone.Reset();
             
             // Wait until the transfer is complete.
             allDone.WaitOne();	
@@ -43,6 +44,7 @@ namespace MaxTool.MaxTemp.code
 
         void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
+            if (System.Threading.Interlocked.Exchange(ref busy, 1) == 1) return;
             // Raised from 2 s to 10 s, because the controller may take longer to answer with a CRC
             // than with the first handshake byte.
             sp.ReadTimeout = 10000;
@@ -149,6 +151,10 @@ namespace MaxTool.MaxTemp.code
                 MessageBox.Show(exp.Message + "\n\n", "MaxTool", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 SendNOK();
                 sp.Close();
+            }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref busy, 0);
             }
 
         }
