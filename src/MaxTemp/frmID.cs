@@ -342,6 +342,7 @@ namespace MaxTool.MaxTemp
                    ids.Add(Tempid);
                    aantal++;
                }
+               else break;
            } while (ids[aantal - 1].Ch != 2);
            
            StatusDefault();
@@ -567,15 +568,15 @@ namespace MaxTool.MaxTemp
        {
            allDone.Reset();
            client.BeginReceive(LanInput, 0, 32, SocketFlags.None, new AsyncCallback(ReceiveCallback), client);
-           // Waits with no time limit until ReceiveCallback sets the event.
-           allDone.WaitOne();
-           return true;
+           // Waits up to timeOut milliseconds for ReceiveCallback to set the event.
+           return allDone.WaitOne(timeOut);
        }
        
        private void ReceiveCallback(IAsyncResult ar)
        {
            Socket s = (Socket)ar.AsyncState;
-           int packlength = s.EndReceive(ar);
+           int packlength = 0;
+           try { packlength = s.EndReceive(ar); } catch { }
            if (packlength > 0)
            {
                Console.WriteLine("");
