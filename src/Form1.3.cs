@@ -17,6 +17,7 @@ namespace MaxTool {
 				ad=dgvButton.CurrentRow.Cells[3].Value.ToString();
 			} catch {
 			}
+			if(e.RowIndex<0) return;
 			if(e.ColumnIndex==5) { // Detailknop
 				// Tab index 1 is the controller itself and each later tab is a module; the tab's
 				// Tag holds the module number, and Tabs is indexed with SelectedIndex-1. The
