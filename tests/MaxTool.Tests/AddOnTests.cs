@@ -128,6 +128,13 @@ namespace MaxTool.Tests
                     Assert.Equal(1, Form1.DallasButtonVars[0].Actie1);
                     Ui.Call(dk, "VulGegevens");
                     Assert.Equal("Aan", Grid(dk)[5, 0].Value);
+
+                    // Opening the key's panel again changes nothing, and a click on the column's
+                    // header opens nothing.
+                    Form1.EditVars[24].Max = 0;
+                    Ui.Call(dk, "dgvOverzicht_CellClick", Grid(dk), new DataGridViewCellEventArgs(6, 0));
+                    Assert.Equal(0, Form1.EditVars[24].Max);
+                    Ui.Call(dk, "dgvOverzicht_CellClick", Grid(dk), new DataGridViewCellEventArgs(6, -1));
                 }
             });
         }
@@ -367,6 +374,7 @@ namespace MaxTool.Tests
                         Map(ir, 5, "Groep 3", "Lamp living", "Uit");
                         Dialogs.MessageAnswer = DialogResult.Yes;
                         Ui.Call(ir, "dgvOverzicht_CellClick", g, new DataGridViewCellEventArgs(5, 5));
+                        Ui.Call(ir, "dgvOverzicht_CellClick", g, new DataGridViewCellEventArgs(5, -1));   // the column's header wipes nothing
                         Project.Pick(ruimte, "IR bureau");
                         Map(ir, 12, "Groep 3", "Lamp living", "Aan");
 

@@ -56,6 +56,12 @@ namespace MaxTool.Tests
                     ts.cmbMinuten.SelectedIndex = 5;
                     Ui.Click(ts, "tsbApply");
 
+                    // Living of scene 1, set to base and back to 21°C, keeps its 60 minutes.
+                    Ui.Call(ts, "dbiListTempsferen_NodeDoubleClick", ts.dbiListTempsferen, Project.DoubleClick(ts.dbiListTempsferen.Items[0].Nodes[0]));
+                    Ui.Get<ComboBox>(ts, "cmbActie").SelectedIndex = 251;
+                    Ui.Get<ComboBox>(ts, "cmbActie").SelectedIndex = 160;
+                    Ui.Click(ts, "tsbApply");
+
                     Dialogs.Handlers["Omschrijving"] = f => Modal.Later(f, () =>
                     {
                         var grid = Ui.Get<DataGridView>(f, "dgvOmschrijving");

@@ -60,6 +60,9 @@ namespace MaxTool.Tests
                         Ui.Call(s, "dbiExplorerBar_ItemClick", null, new ItemClickEventArgs { ListIndex = 0, ItemIndex = 0 });
                         Type(s, "tbListNaam", "Beneden");
                         Type(s, "tbItemNaam", "Living");
+                        string other = Form1.TouchVars[99].Text;
+                        Type(s, "tbKnopTekst", "Lamp");                                  // no button chosen yet: no button takes it
+                        Assert.Equal(other, Form1.TouchVars[99].Text);
                         Ui.Call(s, "picItemIcoon_Click", null, EventArgs.Empty);
                         Pick(s, 0, "Groep 1", "Lamp living", 2);                        // Toggle
                         Type(s, "tbKnopTekst", "Lamp");
@@ -89,6 +92,8 @@ namespace MaxTool.Tests
                         Ui.Call(t, "lplus_MouseUp", Ui.Get<dbiButton[]>(t, "lblPlus")[1], new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                         Assert.True(Ui.PumpUntil(() => ctl.Saw("C1 module B output 1, action 20")));
                         Assert.True(app.WaitIdle());
+                        Ui.Call(t, "lplus_MouseUp", Ui.Get<dbiButton[]>(t, "lblPlus")[0], new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                        Assert.Equal("", Form1.code);                                    // + on a button without a slider leaves the panel free
                         Ui.Call(t, "Touch_MouseDoubleClick", t, new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
                     });
                     Modal.Failure = null;
