@@ -65,7 +65,7 @@ namespace ControllerStandIn
             new Table("A0", "a0", 0xA0, 0x0000, 36, false, 18, 2),              // Config.cs: 18 addresses, then 18 types
             new Table(null, "z0", 0xA0, 0x0000, 36, false, 18, 2),              // Config.cs: module scan, answered like a0 unless a bus is typed
             new Table("K1", "k1", 0xA0, 0x0024, 2, false, 2, 1),                // Com/Diagnose.cs: clock correction
-            new Table("D0", "d0", 0xA0, 0x0100, 41 * 8, false, 8, 41),          // Drukknoppen.2.cs: push buttons
+            new Table("D0", "d0", 0xA0, 0x0100, 41 * 8, false, 8, 41),          // Com/Drukknoppen.cs: push buttons
             new Table("N0", "n0", 0xA0, 0x0800, 100 * 16, false, 16, 100),      // Com/BenamingSferen.cs: scene names
             new Table("N1", "n1", 0xA0, 0x0E40, 100 * 16, false, 16, 100),      // Com/BenamingProg.cs: program names
             new Table("N2", "n2", 0xA0, 0x1480, 40 * 16, false, 16, 40),        // Com/BenamingTempsferen.cs
