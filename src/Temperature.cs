@@ -275,8 +275,7 @@ namespace MaxTool
             {
                 if ((Form1.UitgangVars[i].Groep >= 40) && (Form1.UitgangVars[i].Groep < 60))
                 {
-                    if ((i!=8) && (i!=20) && (i!=32) && (i!=44)&& (i!=56) && (i!=68) && (i!=80) && (i!=92) && (i!=104) 
-                        && (i!=116) && (i!=128) && (i!=140) && (i!=152) && (i!=164) && (i!=176) && (i!=188) && (i!=200) && (i!=212) && (i % 12 < 8))
+                    if (i % 12 < 8)
                     {
                         cmbTempRuimte.Items.Add(Form1.UitgangVars[i].Omschrijving);
                         // Combo index q maps to a module address here. The array holds one slot per

@@ -12,7 +12,7 @@ namespace MaxTool.Com
         private int message;
         private int ModuleType;
         private Timer tim = new Timer();
-        private readonly object rxLock = new object();
+        private int busy;
         /// <summary>
         /// Serial mode: replies arrive through sp_DataReceived. The 2 s read timeout covers the
         /// first handshake byte.
@@ -256,7 +256,7 @@ namespace MaxTool.Com
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             // Only one handler runs the transfer; events raised while it runs are ignored.
-            if (!System.Threading.Monitor.TryEnter(rxLock)) return;
+            if (System.Threading.Interlocked.Exchange(ref busy, 1) == 1) return;
             // The timeout is raised to 10 s for the bulk transfer. sp_Disposed sets it back to 2
             // s.
             sp.ReadTimeout = 10000;
@@ -372,7 +372,7 @@ namespace MaxTool.Com
             }
             finally
             {
-                System.Threading.Monitor.Exit(rxLock);
+                System.Threading.Interlocked.Exchange(ref busy, 0);
             }
         }
 
