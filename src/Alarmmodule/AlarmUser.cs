@@ -243,6 +243,11 @@ namespace MaxTool.Alarmmodule
 				cmbOpenOmschrijving.Items.Clear();
 				cmbOpenActie.Items.Clear();
 				grbDicht.Enabled = false;
+				if (laden == 0)
+				{
+					Form1.EditModVars[det_adres].ModKnoppen = 1;
+					Form1.EditVars[3].File = 1;
+				}
 			}
 			else
 			{ 
@@ -285,6 +290,11 @@ namespace MaxTool.Alarmmodule
 				Form1.ModGegevens[det_adres, 154 + det_nr * 6] = 42;
 				cmbDichtOmschrijving.Items.Clear();
 				cmbDichtActie.Items.Clear();
+				if (laden == 0)
+				{
+					Form1.EditModVars[det_adres].ModKnoppen = 1;
+					Form1.EditVars[3].File = 1;
+				}
 			}
 			else DichtOmschrijving(cmbDichtGroep.Text);
 		}
@@ -765,12 +775,13 @@ namespace MaxTool.Alarmmodule
 
 		/// <summary>
 		/// Rebuilds the overview from ModGegevens: one header row per detector, with a trigger row
-		/// and a trigger-end row. It overwrites det_adres, det_nr and the open/dicht fields, which
-		/// are left holding the values of the last detector.
+		/// and a trigger-end row. It works on local copies of det_adres, det_nr and the open/dicht
+		/// values, so the detector picked on the detail tab keeps its own.
 		/// </summary>
 		public void OverzichtVullen()
 		{
 			int x;
+			int det_adres, det_nr, open_adres, open_nr, open_type, dicht_adres, dicht_nr, dicht_type;
 			int groep, omschrijving, actie;
 			// Action names are copied into this 100-slot buffer. Entries beyond the current list
 			// keep names from the previous output.

@@ -1756,7 +1756,7 @@ namespace MaxTool.Dallas
             LanIntro[1] = Convert.ToByte('d');
             LanIntro[2] = Convert.ToByte('5');
       
-            if (!LanSendIntro(LanIntro, 0x10)) return;         
+            if (!LanSendIntro(LanIntro, 0x10)) { StatusDefault(); return; }
                        
             Globals.glForm1.mnuReset.Visible = true;         // ook tonen in statusbalk
             
@@ -1769,7 +1769,7 @@ namespace MaxTool.Dallas
             LanIntro[1] = Convert.ToByte('d');
             LanIntro[2] = Convert.ToByte('6');
 
-            if (!LanSendIntro(LanIntro, 0x10)) return;         
+            if (!LanSendIntro(LanIntro, 0x10)) { StatusDefault(); return; }
                        
             Globals.glForm1.mnuReset.Visible = true;         // ook tonen in statusbalk
             

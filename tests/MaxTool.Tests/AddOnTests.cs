@@ -194,6 +194,11 @@ namespace MaxTool.Tests
                         var saved = Project.Saved(path, "dallasbutton.xml").Elements().ToList();
                         Assert.Equal("2122232425262728", saved[1].Element("id").Value);
                         Assert.Equal("66", saved[1].Element("adres1").Value);
+
+                        Form1.SettingsVars[0].IPPort = StandIn.FreePort();               // no controller there: the scan says so and ends
+                        Ui.Click(dk, "tsBtnScanStart");
+                        Assert.Equal("Geen verbinding met Max200!", Dialogs.Messages.Last());
+                        Assert.Equal("", Form1.code);
                         Assert.Empty(app.Errors);
                     }
                 });
@@ -265,6 +270,19 @@ namespace MaxTool.Tests
                         Assert.Equal("Dimmer 6 / Spots / Dim 50%", list.Items[1].Nodes[0].GetCellText(1));
                         Assert.Equal(" Geen conditie ", list.Items[1].Nodes[0].GetCellText(2));
                         Assert.Equal("Onmiddelijk", list.Items[1].Nodes[1].GetCellText(2));
+
+                        // Detail edits after the overview was rebuilt still go to the picked detector,
+                        // and a cleared trigger group marks the module edited.
+                        var tabs = Ui.Get<Dbi.WinControl.Tabs.dbiTabs>(au, "dbiTabs");
+                        tabs.SelectedIndex = 2;
+                        Project.Pick(ruimte, "Detector hal");
+                        Ui.Get<ComboBox>(au, "cmbOpenGroep").SelectedIndex = 0;
+                        Assert.Equal(1, Form1.EditModVars[2].ModKnoppen);
+                        tabs.SelectedIndex = 1;
+                        tabs.SelectedIndex = 2;
+                        Ui.Get<CheckBox>(au, "chbAanUit").Checked = false;
+                        tabs.SelectedIndex = 1;
+                        Assert.Equal(System.Drawing.Color.IndianRed, list.Items[0].BackColor);
                         Assert.Empty(app.Errors);
                     }
                 });
