@@ -202,8 +202,8 @@ namespace MaxTool.MaxTemp
        private void btnOK_Click(object sender, EventArgs e)
         {
             // getal records which row is being parsed, so the message names the temperature or the
-            // LED row. An empty cell has a null Value and reaches the NullReferenceException
-            // handler; non-hex text throws FormatException.
+            // LED row. Non-hex text throws FormatException; an empty cell or a value above FF
+            // reaches the second handler. Either keeps the dialog open.
             int getal = 0;
             try
             {
@@ -239,14 +239,16 @@ namespace MaxTool.MaxTemp
                 if (Form1.SettingsVars[0].Taal == 1 && getal == 1) MessageBox.Show("ID nummer van Led niet correct !", "ID nummer", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 if (Form1.SettingsVars[0].Taal == 2 && getal == 0) MessageBox.Show("Numéro ID du Température pas correct !", "Numéro ID", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 if (Form1.SettingsVars[0].Taal == 2 && getal == 1) MessageBox.Show("Numéro ID du Led pas correct !", "Numéro ID", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DialogResult = DialogResult.None;
             }
 
-            catch (NullReferenceException)
+            catch (Exception)
             {
                 if (Form1.SettingsVars[0].Taal == 1 && getal == 0) MessageBox.Show("ID nummer van Temperatuur niet correct !", "ID nummer", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 if (Form1.SettingsVars[0].Taal == 1 && getal == 1) MessageBox.Show("ID nummer van Led niet correct !", "ID nummer", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 if (Form1.SettingsVars[0].Taal == 2 && getal == 0) MessageBox.Show("Numéro ID du Température pas correct !", "Numéro ID", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 if (Form1.SettingsVars[0].Taal == 2 && getal == 1) MessageBox.Show("Numéro ID du Led pas correct !", "Numéro ID", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DialogResult = DialogResult.None;
             }
 
         }

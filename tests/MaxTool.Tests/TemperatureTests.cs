@@ -211,15 +211,23 @@ namespace MaxTool.Tests
                 {
                     app.Explore(0, 5);
                     var tu = Ui.Get<TempUser>(app.Form, "TempUser");
+                    bool keptOpen = false;
                     Dialogs.Handlers["frmID"] = f => Modal.Later(f, () =>
                     {
                         Ui.Enter(Ui.Get<DataGridView>(f, "dgvID"), 2, 0, "ZZ");
                         Ui.Click(f, "btnOK");
+                        keptOpen = f.DialogResult == DialogResult.None;
+                        Ui.Enter(Ui.Get<DataGridView>(f, "dgvID"), 1, 0, "");            // an emptied cell is refused too
+                        Ui.Click(f, "btnOK");
+                        Ui.Click(f, "btnCancel");
                     });
                     Ui.Call(tu, "dgvOverzicht_CellClick", tu.dgvOverzicht, new DataGridViewCellEventArgs(3, 0));
                     Assert.True(Ui.PumpUntil(() => Dialogs.Messages.Count > 0));
+                    Assert.True(Ui.PumpUntil(() => Dialogs.Messages.Count > 1));
                     Assert.Equal("ID nummer van Temperatuur niet correct !", Dialogs.Messages[0]);
+                    Assert.Equal(Dialogs.Messages[0], Dialogs.Messages[1]);
                     Assert.Equal(255, Form1.TempIDVars[0].ID1);
+                    Assert.True(keptOpen);
 
                     Ui.Enter(tu.dgvOverzicht, 1, 2, "Bureau");
                     Assert.Equal("-", Form1.TempOmsVars[2].Name);
