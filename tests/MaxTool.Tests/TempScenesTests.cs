@@ -98,6 +98,13 @@ namespace MaxTool.Tests
                     Assert.Equal("1 - Comfort         ", list[0].Text);
                     Assert.Equal(new[] { "Temperatuur 1", "Living", "Set 21°C", "60" }, Enumerable.Range(0, 4).Select(c => list[0].Nodes[0].GetCellText(c)));
                     Assert.Equal(new[] { "Keuken", "Set 19,5°C", "30" }, Enumerable.Range(1, 3).Select(c => list[1].Nodes[0].GetCellText(c)));
+
+                    // A serial port that does not open is reported, and Versturen returns.
+                    Form1.SettingsVars[0].Com = 0;
+                    int shown = Dialogs.Messages.Count;
+                    Ui.Click(ts, "tsbWriteMax");
+                    Assert.Equal(shown + 1, Dialogs.Messages.Count);
+                    Assert.Equal("", Form1.code);
                     Assert.Empty(app.Errors);
                 }
             });

@@ -159,13 +159,14 @@ namespace MaxTool.MaxTemp.code
             // Opens the port and waits for one byte from the module before writing the code. Form1.code
             // is empty while it waits, so the receive handler leaves that byte alone. On an
             // open failure or a read timeout, Form1.code is emptied and the port is left closed.
+            // A port that never opened raises no Disposed, so an open failure sets allDone itself.
             SerialPort sp = poort;
             byte c = 0;
             string codes = Form1.code;
             Form1.code = "";
             try { sp.Open(); }
-            catch (System.IO.IOException fout) { MessageBox.Show(fout.Message); Form1.code = ""; return; }
-            catch (System.UnauthorizedAccessException fout) { MessageBox.Show(fout.Message); sp.Close(); Form1.code = ""; return; }
+            catch (System.IO.IOException fout) { MessageBox.Show(fout.Message); Form1.code = ""; allDone.Set(); return; }
+            catch (System.UnauthorizedAccessException fout) { MessageBox.Show(fout.Message); sp.Close(); Form1.code = ""; allDone.Set(); return; }
             // Stale input is dropped so ReadByte waits for a byte sent after opening.
             sp.DiscardInBuffer();
             try

@@ -16,8 +16,8 @@ namespace MaxTool.MaxTemp.code
         }
 
         /// <summary>
-        /// Blocks the caller until the port is disposed: allDone is only set in sp_Disposed, so
-        /// every path that ends the read must close the port or this call never returns.
+        /// Waits until the port is disposed: allDone is set in sp_Disposed, or by WriteStartCode
+        /// when the port does not open, so every other path that ends the read must close the port.
         /// </summary>
         public void PortReceive(string codes)
         {
@@ -33,7 +33,9 @@ namespace MaxTool.MaxTemp.code
             // when no byte arrives still releases the wait.
             allDone.Reset();
             WriteStartCode(sp, "t4");
-            allDone.WaitOne();
+            // Messages are pumped while waiting, so that the handler's calls onto this (UI) thread
+            // can run.
+            while (!allDone.WaitOne(10)) System.Windows.Forms.Application.DoEvents();
         }
 
         void sp_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
@@ -56,7 +58,7 @@ namespace MaxTool.MaxTemp.code
                         // request; anything else closes the port without reading.
                         if (sp.ReadByte() != 0x74)                  // Check for lock
                         {
-                            Globals.glForm1.StatusText.Text = "No Lock";
+                            Globals.glForm1.Invoke((System.Windows.Forms.MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; });
                             sp.Close();
                             return;
                         }
@@ -88,8 +90,15 @@ namespace MaxTool.MaxTemp.code
             }
             catch (TimeoutException te)
             {
-                Globals.glForm1.StatusText.Text = "Time-out!";
+                Globals.glForm1.Invoke((System.Windows.Forms.MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "Time-out!"; });
                 System.Windows.Forms.MessageBox.Show(te.Message + "\n\n", "MaxTool", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                ReceiveNOK();
+                sp.Close();
+            }
+            catch (Exception ex)
+            {
+                // Any other failure also closes the port, so sp_Disposed releases PortReceive.
+                System.Windows.Forms.MessageBox.Show(ex.Message + "\n\n", "MaxTool", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 ReceiveNOK();
                 sp.Close();
             }

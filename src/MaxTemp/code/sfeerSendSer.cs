@@ -31,15 +31,16 @@ namespace MaxTool.MaxTemp.code
             sp.Disposed += new EventHandler(sp_Disposed);
             sp.ReadTimeout = 2000;
 
-            // Blocks the calling thread until sp_Disposed sets allDone; if the port is never
-            // disposed, this call never returns. Reset comes first, so a port that WriteStartCode
-            // closes when no byte arrives still releases the wait.
+            // Waits until sp_Disposed sets allDone, or WriteStartCode does when the port does not
+            // open. Reset comes first, so a port that WriteStartCode closes when no byte arrives
+            // still releases the wait.
             allDone.Reset();
             // Only the start code goes out here; the transfer itself runs in the "T4" branch below.
             WriteStartCode(sp, "T4");
             
-            // Wait until the transfer is complete.
-            allDone.WaitOne();	
+            // Wait until the transfer is complete, pumping messages so that the handler's calls
+            // onto this (UI) thread can run.
+            while (!allDone.WaitOne(10)) Application.DoEvents();
         }
 
         void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
@@ -66,7 +67,7 @@ namespace MaxTool.MaxTemp.code
                             byte ctr1 = (byte)sp.ReadByte();
                             // The first byte must echo 'T'; any other byte ends the session
                             // without sending data.
-                            if (ctr1 != (byte)'T') { Globals.glForm1.StatusText.Text = "No Lock"; sp.Close(); return; }
+                            if (ctr1 != (byte)'T') { Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "No Lock"; }); sp.Close(); return; }
                             Globals.glForm1.SetStatusBar(0, 96, "Zoeken");
                             Thread.Sleep(100);
 
@@ -147,7 +148,15 @@ namespace MaxTool.MaxTemp.code
             }
             catch (TimeoutException exp)
             {
-                Globals.glForm1.StatusText.Text = "Time-out!";
+                Globals.glForm1.Invoke((MethodInvoker)delegate { Globals.glForm1.StatusText.Text = "Time-out!"; });
+                MessageBox.Show(exp.Message + "\n\n", "MaxTool", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                SendNOK();
+                sp.Close();
+            }
+            catch (Exception exp)
+            {
+                // Any other failure, such as a conversion value above 255, also closes the port,
+                // so sp_Disposed releases PortSend.
                 MessageBox.Show(exp.Message + "\n\n", "MaxTool", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 SendNOK();
                 sp.Close();
