@@ -393,6 +393,8 @@ namespace MaxTool
         //****************************************BARCLICK******************************************
         private void dbiExplorerBar_ListClick(object sender, Dbi.WinControl.ExplorerBar.ListClickEventArgs e)
         {
+            // A slider value still waiting for its send goes out first, to the page it was set on.
+            if (tmrSendCode.Enabled) tmrSendCode_Tick(sender, e);
             // Only the list changes; item keeps its previous value.
             list = e.ListIndex;
             foreach (Dbi.WinControl.Button.dbiButton knoppen in myButtons)
@@ -428,6 +430,7 @@ namespace MaxTool
 
         private void dbiExplorerBar_ItemClick(object sender, Dbi.WinControl.ExplorerBar.ItemClickEventArgs e)
         {
+            if (tmrSendCode.Enabled) tmrSendCode_Tick(sender, e);
             item = e.ItemIndex;
             foreach (Dbi.WinControl.Button.dbiButton knoppen in myButtons)
             {

@@ -94,6 +94,12 @@ namespace MaxTool.Tests
                         Assert.True(app.WaitIdle());
                         Ui.Call(t, "lplus_MouseUp", Ui.Get<dbiButton[]>(t, "lblPlus")[0], new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                         Assert.Equal("", Form1.code);                                    // + on a button without a slider leaves the panel free
+                        lock (ctl.Lines) ctl.Lines.Clear();
+                        int set = ((Touch)t).Val[1] + 1;
+                        Ui.Call(t, "lplus_MouseUp", Ui.Get<dbiButton[]>(t, "lblPlus")[1], new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                        Ui.Call(t, "dbiExplorerBar_ListClick", null, new ListClickEventArgs { ListIndex = 1 });   // within the second
+                        Assert.True(Ui.PumpUntil(() => ctl.Saw("C1 module B output 1, action " + set)));
+                        Assert.True(app.WaitIdle());
                         Ui.Call(t, "Touch_MouseDoubleClick", t, new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
                     });
                     Modal.Failure = null;
